@@ -1,0 +1,115 @@
+using System;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TP_L.Tests
+{
+    // Forms and Settings.Default are shared state, so these run on their own.
+    [CollectionDefinition("Dialogs6", DisableParallelization = true)]
+    public class Dialogs6Collection { }
+
+    [Collection("Dialogs6")]
+    public class DialogsIssue6Tests
+    {
+        private static T find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Writes the rows the way mainForm's self-reset tick does: remove row i, insert a new one
+        /// that keeps column 0.
+        /// </summary>
+        private static void writeRows(selfresetTimerDraw form, int sensorCount)
+        {
+            form.SensorConuntChange(sensorCount);
+            for (int i = 0; i < sensorCount; i++)
+            {
+                ListViewItem listitem = form.listView1.Items[i];
+                string[] list = { listitem.SubItems[0].Text, "ON", "00:00:29" };
+                form.listView1.Items.RemoveAt(i);
+                form.listView1.Items.Insert(i, new ListViewItem(list));
+            }
+        }
+
+        [Fact]
+        public void SelfResetMonitorFollowsTheSensorCount()
+        {
+            selfresetTimerDraw form = new selfresetTimerDraw(1);
+            Assert.Equal(0, form.show_flg);
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(1, form.show_flg);
+
+            // More sensors than rows: the tick resizes first, so row 2 exists.
+            writeRows(form, 3);
+            Assert.Equal(3, form.listView1.Items.Count);
+            Assert.EndsWith("3", form.listView1.Items[2].SubItems[0].Text);
+            Assert.Equal("ON", form.listView1.Items[2].SubItems[1].Text);
+
+            // Fewer sensors: rows go from the end, the first row keeps what was written.
+            writeRows(form, 1);
+            Assert.Equal(1, form.listView1.Items.Count);
+            Assert.EndsWith("1", form.listView1.Items[0].SubItems[0].Text);
+
+            form.Close();
+            Application.DoEvents();
+            Assert.Equal(0, form.show_flg);
+            // The closed instance still gets the tick's resize until the menu makes a new one.
+            form.SensorConuntChange(4);
+        }
+
+        [Fact]
+        public void CaptureSetFormReturnsOkWithTheValuesInRange()
+        {
+            CaptureSetForm form = new CaptureSetForm();
+            // The capture timer rejects an interval of 0.
+            Assert.Throws<ArgumentOutOfRangeException>(() => form.CaptureTiming = 0);
+            form.CaptureTiming = 5000;
+            form.Wait = 1000;
+            form.VDataInterval = 30;
+            form.Shown += delegate
+            {
+                // A negative sleep typed in is held at 0.
+                find<NumericUpDown>(form, "vDataIntervalUpDown").Text = "-1";
+                find<Button>(form, "okButton").PerformClick();
+            };
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.Equal(5000, form.CaptureTiming);
+            Assert.Equal(1000, form.Wait);
+            Assert.Equal(0, form.VDataInterval);
+        }
+
+        [Fact]
+        public void EngineeringFormRaisesItsEventsAndShowsReplies()
+        {
+            IDebugFormInterface view = new EngineeringForm();
+            int sensorNo = -1;
+            int transmits = 0;
+            view.SensorNoUpDownEvent += delegate { sensorNo = view.SendSensorNo; };
+            view.CommandTransmitEvent += delegate { transmits++; };
+            // The controller clears an event with null before it subscribes again.
+            view.CommandDialogEvent = null;
+            view.getForm().Show();
+            Application.DoEvents();
+
+            find<NumericUpDown>(view.getForm(), "sensorNoUpDown").Value = 3;
+            Assert.Equal(2, sensorNo);
+            find<Button>(view.getForm(), "transmitButton").PerformClick();
+            find<Button>(view.getForm(), "commandDialogButton").PerformClick();
+            Assert.Equal(1, transmits);
+
+            // Replies come from the receive thread.
+            Task reply = Task.Run(() => view.setMessageText("SET OK"));
+            while (!reply.IsCompleted)
+            {
+                Application.DoEvents();
+            }
+            Assert.Contains("SET OK", find<TextBox>(view.getForm(), "messageTextBox").Text);
+            view.getForm().Close();
+            Assert.True(view.getForm().IsDisposed);
+            view.setMessageText("late reply");
+        }
+    }
+}
