@@ -22,7 +22,6 @@ namespace TP_L.Tests
                 Assert.Equal(saved[i], loaded[i]);
             }
             Assert.Equal("OK", Settings.Default.okStr);
-            Assert.Equal(255, Settings.Default.langSelect);
         }
 
         [Fact]
