@@ -400,7 +400,7 @@ namespace TP_L {
         /**
          * 表示画面取得メソッド.
          */
-        public object getForm() {
+        public Control getForm() {
             // The tile is itself the displayed control.
             return this;
         }
