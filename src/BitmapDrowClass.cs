@@ -44,7 +44,7 @@ namespace TP_L {
         public static Bitmap areaRectBmp(Bitmap inBmp, Color inColor, Rectangle inRect, string inStr, int inTextSize, int inTextPos) {
             using (Graphics g = Graphics.FromImage(inBmp))
             using (Pen pen = new Pen(inColor, 2))
-            using (Font font = new Font(FontFamily.GenericSansSerif, inTextSize, FontStyle.Bold))
+            using (Font font = new Font(StringClass.langStr, inTextSize, FontStyle.Bold))
             using (SolidBrush brush = new SolidBrush(inColor)) {
                 g.DrawRectangle(pen, inRect);
                 g.DrawString(inStr, font, brush, inRect.X + inTextPos, inRect.Y + inTextPos);
@@ -69,7 +69,7 @@ namespace TP_L {
 
         private static Bitmap drawString(Bitmap inBmp, Color inColor, int inX, int inY, string inStr, int inSize, bool edgeFlag) {
             using (Graphics g = Graphics.FromImage(inBmp))
-            using (Font font = new Font(FontFamily.GenericSansSerif, inSize, FontStyle.Bold))
+            using (Font font = new Font(StringClass.langStr, inSize, FontStyle.Bold))
             using (SolidBrush brush = new SolidBrush(inColor)) {
                 if (edgeFlag) {
                     // 上下左右に1 pxずらした黒文字で縁取り
