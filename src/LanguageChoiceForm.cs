@@ -6,8 +6,9 @@ using TP_L.Properties;
 namespace TP_L {
     /// <summary>
     /// 言語選択画面
-    /// Applies a language the way SetInterfaceForm's Apply does: the string table, the clock
-    /// culture and langSelect. The list order gives the langSelect codes 0 to 6 (SetInterfaceForm).
+    /// Applies a language the way SetInterfaceForm's Apply does: the string table (whose unit
+    /// texts stay in the unit already chosen), the clock culture and langSelect. The list order
+    /// gives the langSelect codes 0 to 6, as in SetInterfaceForm.
     /// 「設定」 applies and stays open, 「OK」 applies and closes.
     /// </summary>
     public partial class LanguageChoiceForm : Form {
@@ -67,8 +68,6 @@ namespace TP_L {
             StringClass.timeCi = CultureInfo.GetCultureInfo(langLcid[langNo]);
             Settings.Default.langSelect = langNo;
             Settings.Default.Save();
-            // The unit texts follow the unit already chosen, as after SetInterfaceForm's Apply.
-            StringClass.setTempRange();
             stringSetMethod();
         }
 

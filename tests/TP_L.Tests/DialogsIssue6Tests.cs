@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using TP_L.Properties;
 using Xunit;
 
 namespace TP_L.Tests
@@ -15,6 +16,84 @@ namespace TP_L.Tests
         private static T find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Shows the dialog and does what the user would do once it is up. A failure closes the
+        /// dialog and is thrown after ShowDialog returns.
+        /// </summary>
+        private static DialogResult showDialogAndDo(Form form, Action userAction)
+        {
+            Exception failure = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                try
+                {
+                    userAction();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    form.Close();
+                }
+            };
+            EventHandler start = delegate { timer.Start(); };
+            form.Shown += start;
+            DialogResult result = form.ShowDialog();
+            form.Shown -= start;
+            timer.Dispose();
+            if (failure != null)
+            {
+                throw failure;
+            }
+            return result;
+        }
+
+        [Fact]
+        public void LanguageChoiceAppliesTheLanguageAndKeepsTheUnit()
+        {
+            int savedLang = Settings.Default.langSelect;
+            StringClass.selectedTemperatureScale = 1;
+            StringClass.setStringClass(0);
+            LanguageChoiceForm form = new LanguageChoiceForm();
+            try
+            {
+                // OK applies and closes.
+                Assert.Equal(DialogResult.OK, showDialogAndDo(form, delegate
+                {
+                    find<ComboBox>(form, "LanguageBox").SelectedIndex = 1;
+                    find<Button>(form, "okButton").PerformClick();
+                }));
+                Assert.Equal("Language", StringClass.LANGUAGECHOICECAPTION);
+                Assert.Equal("°F", StringClass.RANGEUNIT);
+                Assert.Equal(2057, StringClass.timeCi.LCID);
+                Settings.Default.Reload();
+                Assert.Equal(1, Settings.Default.langSelect);
+
+                // The same instance opens again with the saved language selected; Set applies
+                // without closing and the form takes the new texts.
+                showDialogAndDo(form, delegate
+                {
+                    Assert.Equal(1, find<ComboBox>(form, "LanguageBox").SelectedIndex);
+                    find<ComboBox>(form, "LanguageBox").SelectedIndex = 0;
+                    find<Button>(form, "setButton").PerformClick();
+                    Assert.True(form.Visible);
+                    Assert.Equal("言語設定", form.Text);
+                    find<Button>(form, "cancelButton").PerformClick();
+                });
+                Assert.Equal(0, Settings.Default.langSelect);
+                Assert.Equal("°F", StringClass.RANGEUNIT);
+            }
+            finally
+            {
+                Settings.Default.langSelect = savedLang;
+                Settings.Default.Save();
+                StringClass.selectedTemperatureScale = 0;
+                StringClass.setStringClass(0);
+            }
         }
 
         /// <summary>
@@ -69,13 +148,12 @@ namespace TP_L.Tests
             form.CaptureTiming = 5000;
             form.Wait = 1000;
             form.VDataInterval = 30;
-            form.Shown += delegate
+            Assert.Equal(DialogResult.OK, showDialogAndDo(form, delegate
             {
                 // A negative sleep typed in is held at 0.
                 find<NumericUpDown>(form, "vDataIntervalUpDown").Text = "-1";
                 find<Button>(form, "okButton").PerformClick();
-            };
-            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            }));
             Assert.Equal(5000, form.CaptureTiming);
             Assert.Equal(1000, form.Wait);
             Assert.Equal(0, form.VDataInterval);
