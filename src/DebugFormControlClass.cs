@@ -15,7 +15,7 @@ namespace TP_L
     {
 
         CommandClass cc;
-        ArrayList workList;
+        ArrayList workList = new ArrayList();
         int sendSensorNo = 0;
 
         CommunicationInterfaceClass communicationInterfaceC;
@@ -38,6 +38,7 @@ namespace TP_L
         private void engineeringFormInitialize()
         {
             cc = CommandClass.Instance;
+            cc.receiveCommandEvent += new CommandClass.CommandReceiveEventHandler(cc_receiveCommandEvent);
             engineerF.LANCommandDialogEvent += new System.EventHandler(LANCommandDialogButtonEvent);
             engineerF.CommandDialogEvent += new System.EventHandler(commandDialogButtonEvent);
             engineerF.CommandTransmitEvent += new System.EventHandler(commandTransmitButtonEvent);
@@ -63,7 +64,6 @@ namespace TP_L
         private void commandTransmitButtonEvent(object sender, EventArgs e)
         {
 
-            // Needs the command dialog to have run once; before that workList is null.
             cc.ByteDataArrayList = (ArrayList)workList.Clone();
             // Goes out to the broadcast address, so every sensor on the segment receives it.
             cc.SendIPAddress = IPAddress.Broadcast;
