@@ -1,5 +1,5 @@
 using System;
-using System.Threading.Tasks;
+using System.Collections;
 using System.Windows.Forms;
 using TP_L.Properties;
 using Xunit;
@@ -11,7 +11,7 @@ namespace TP_L.Tests
     public class Dialogs6Collection { }
 
     [Collection("Dialogs6")]
-    public class DialogsIssue6Tests
+    public partial class DialogsIssue6Tests
     {
         private static T find<T>(Control form, string name) where T : Control
         {
@@ -19,10 +19,10 @@ namespace TP_L.Tests
         }
 
         /// <summary>
-        /// Shows the dialog and does what the user would do once it is up. A failure closes the
-        /// dialog and is thrown after ShowDialog returns.
+        /// Opens a dialog and does what the user would do once it is up. A failure closes the
+        /// dialog and is thrown after it returns.
         /// </summary>
-        private static DialogResult showDialogAndDo(Form form, Action userAction)
+        private static DialogResult userDoes(Func<DialogResult> showDialog, Action userAction)
         {
             Exception failure = null;
             Timer timer = new Timer();
@@ -37,19 +37,29 @@ namespace TP_L.Tests
                 catch (Exception ex)
                 {
                     failure = ex;
-                    form.Close();
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                    {
+                        if (form.Modal) form.Close();
+                    }
                 }
             };
-            EventHandler start = delegate { timer.Start(); };
-            form.Shown += start;
-            DialogResult result = form.ShowDialog();
-            form.Shown -= start;
+            timer.Start();
+            DialogResult result = showDialog();
             timer.Dispose();
             if (failure != null)
             {
                 throw failure;
             }
             return result;
+        }
+
+        private static T openForm<T>() where T : Form
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is T) return (T)form;
+            }
+            return null;
         }
 
         [Fact]
@@ -62,7 +72,7 @@ namespace TP_L.Tests
             try
             {
                 // OK applies and closes.
-                Assert.Equal(DialogResult.OK, showDialogAndDo(form, delegate
+                Assert.Equal(DialogResult.OK, userDoes(form.ShowDialog, delegate
                 {
                     find<ComboBox>(form, "LanguageBox").SelectedIndex = 1;
                     find<Button>(form, "okButton").PerformClick();
@@ -75,7 +85,7 @@ namespace TP_L.Tests
 
                 // The same instance opens again with the saved language selected; Set applies
                 // without closing and the form takes the new texts.
-                showDialogAndDo(form, delegate
+                userDoes(form.ShowDialog, delegate
                 {
                     Assert.Equal(1, find<ComboBox>(form, "LanguageBox").SelectedIndex);
                     find<ComboBox>(form, "LanguageBox").SelectedIndex = 0;
@@ -148,7 +158,7 @@ namespace TP_L.Tests
             form.CaptureTiming = 5000;
             form.Wait = 1000;
             form.VDataInterval = 30;
-            Assert.Equal(DialogResult.OK, showDialogAndDo(form, delegate
+            Assert.Equal(DialogResult.OK, userDoes(form.ShowDialog, delegate
             {
                 // A negative sleep typed in is held at 0.
                 find<NumericUpDown>(form, "vDataIntervalUpDown").Text = "-1";
@@ -157,37 +167,6 @@ namespace TP_L.Tests
             Assert.Equal(5000, form.CaptureTiming);
             Assert.Equal(1000, form.Wait);
             Assert.Equal(0, form.VDataInterval);
-        }
-
-        [Fact]
-        public void EngineeringFormRaisesItsEventsAndShowsReplies()
-        {
-            IDebugFormInterface view = new EngineeringForm();
-            int sensorNo = -1;
-            int transmits = 0;
-            view.SensorNoUpDownEvent += delegate { sensorNo = view.SendSensorNo; };
-            view.CommandTransmitEvent += delegate { transmits++; };
-            // The controller clears an event with null before it subscribes again.
-            view.CommandDialogEvent = null;
-            view.getForm().Show();
-            Application.DoEvents();
-
-            find<NumericUpDown>(view.getForm(), "sensorNoUpDown").Value = 3;
-            Assert.Equal(2, sensorNo);
-            find<Button>(view.getForm(), "transmitButton").PerformClick();
-            find<Button>(view.getForm(), "commandDialogButton").PerformClick();
-            Assert.Equal(1, transmits);
-
-            // Replies come from the receive thread.
-            Task reply = Task.Run(() => view.setMessageText("SET OK"));
-            while (!reply.IsCompleted)
-            {
-                Application.DoEvents();
-            }
-            Assert.Contains("SET OK", find<TextBox>(view.getForm(), "messageTextBox").Text);
-            view.getForm().Close();
-            Assert.True(view.getForm().IsDisposed);
-            view.setMessageText("late reply");
         }
     }
 }
