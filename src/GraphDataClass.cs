@@ -20,6 +20,33 @@ namespace TP_L {
 		// グラフ幅（５１２）
 		private const int GRAPHMAXWIDTH = 512;
 
+		// 選択機能（SelectFunction、SubSelectFunctionの値）
+		// スポット
+		public const int SPOT = 0;
+		// 領域平均値
+		public const int AREAAVE = 1;
+		// 領域最大値
+		public const int AREAMAX = 2;
+		// 領域最小値
+		public const int AREAMIN = 3;
+		// 領域温度差
+		public const int AREADELTA = 4;
+		// 温度変化（タイムデルタ）
+		public const int TIMEDELTA = 5;
+
+		/// <summary>
+		/// The same SelectFunction values under the names of the setting dialog's radio buttons.
+		/// RB_ICEMONITOR is the time delta.
+		/// </summary>
+		public enum selectFunctionID {
+			RB_SPOT = SPOT,
+			RB_AVE = AREAAVE,
+			RB_MAX = AREAMAX,
+			RB_MIN = AREAMIN,
+			RB_AREA_DELTA = AREADELTA,
+			RB_ICEMONITOR = TIMEDELTA
+		}
+
 		// グラフ表示範囲矩形
 		private Rectangle graphRect;
 		// グラフのアラームフラグ
