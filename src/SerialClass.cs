@@ -174,8 +174,9 @@ namespace TP_L
                     serial.ReadBufferSize = 60000;
                     serial.WriteBufferSize = 60000;
                     // The timer only polls, so this threshold affects only when DataReceived would
-                    // fire, not the frame size.
-                    serial.ReceivedBytesThreshold = SERIALSENDMAX;
+                    // fire, not the frame size. Mono does not implement it (it throws), so there
+                    // it is left at its default.
+                    try { serial.ReceivedBytesThreshold = SERIALSENDMAX; } catch (NotImplementedException) { }
                     serial.Parity = Parity.Odd;
                     serial.ErrorReceived += new SerialErrorReceivedEventHandler(serial_ErrorReceived);
                     serial.Open();

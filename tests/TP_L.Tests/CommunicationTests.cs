@@ -1,0 +1,326 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Threading;
+using Xunit;
+
+namespace TP_L.Tests
+{
+    /// <summary>
+    /// CommandClass with LanClass and SerialClass, joined as SetInterfaceForm joins them, against
+    /// the sensor stand-in.
+    /// </summary>
+    [Collection("StandIn")]
+    public class CommunicationTests
+    {
+        readonly StandInFixture standIn;
+
+        public CommunicationTests(StandInFixture fixture)
+        {
+            standIn = fixture;
+        }
+
+        /// <summary>As SetInterfaceForm.applyButton_Click does it for LAN.</summary>
+        CommandClass UseLan()
+        {
+            LanClass tcpC = LanClass.Instance;
+            tcpC.PortNo = 50828;
+            CommandClass.Instance.SerialFlag = false;
+            CommunicationInterfaceClass communicationInterfaceC = tcpC;
+            communicationInterfaceC.SerialFlag = false;
+            communicationInterfaceC.open();
+            CommandClass cc = CommandClass.Instance;
+            cc.CommunicationInterfaceC = communicationInterfaceC;
+            cc.SendIPAddress = standIn.Address;
+            return cc;
+        }
+
+        static string Take(BlockingCollection<string> replies)
+        {
+            string reply;
+            Assert.True(replies.TryTake(out reply, 6000), "no reply");
+            return reply;
+        }
+
+        /// <summary>Lines 0..48 of one streamed image of the sensor, with streaming on meanwhile.</summary>
+        static DataOutputEventArgs[] StreamedImage(CommandClass cc, byte sensorNo)
+        {
+            DataOutputEventArgs[] lines = new DataOutputEventArgs[49];
+            int count = 0;
+            ManualResetEvent done = new ManualResetEvent(false);
+            CommandClass.DataReceiveEventHundler handler = (sender, e) =>
+            {
+                if (e.ReceiveSensorNo != sensorNo || done.WaitOne(0)) return;
+                count = e.ReceiveLineNo == 0 ? 1 : count + 1;
+                lines[e.ReceiveLineNo] = e;
+                if (e.ReceiveLineNo == 48 && count == 49) done.Set();
+            };
+            cc.dataReceiveEvent += handler;
+            cc.dataRequestEnableDisableCommand(true, sensorNo);
+            cc.dataRequestSendMethod();
+            cc.dataRequestSendMethod();
+            cc.dataRequestSendMethod();
+            bool whole = done.WaitOne(5000);
+            cc.dataRequestEnableDisableCommand(false, sensorNo);
+            cc.dataRequestSendMethod();
+            cc.dataRequestSendMethod();
+            cc.dataRequestSendMethod();
+            cc.dataReceiveEvent -= handler;
+            Assert.True(whole, "no whole image");
+            return lines;
+        }
+
+        /// <summary>The warm spot's height over the line's stability value, in tenths.</summary>
+        static int Peak(DataOutputEventArgs[] image)
+        {
+            int peak = 0;
+            for (int line = 1; line < 48; line++)
+            {
+                int[] data = image[line].ReceiveDataOutputCommand;
+                for (int x = 1; x <= 48; x++) peak = Math.Max(peak, data[x] - data[0]);
+            }
+            return peak;
+        }
+
+        /// <summary>Writes 1/ε to the whole table as EmissivitySetForm's worker does, each part acked.</summary>
+        static void WriteEmissivityTable(CommandClass cc, float emissivity)
+        {
+            CommandClass.FloatByte setFloat = new CommandClass.FloatByte();
+            setFloat.floatData = 1 / emissivity;
+            byte[] sendByte = new byte[200];
+            for (int i = 0; i < 50; i++)
+            {
+                sendByte[4 * i] = setFloat.HHByte;
+                sendByte[4 * i + 1] = setFloat.HLByte;
+                sendByte[4 * i + 2] = setFloat.LHByte;
+                sendByte[4 * i + 3] = setFloat.LLByte;
+            }
+            for (int k = 0; k < 48; k++) cc.setTableCommand(0, 6, sendByte, false, 2400, 50 * k, 50);
+            cc.ReceiveFlag[64] = false;
+            for (int k = 0; k < 48; k++)
+            {
+                cc.lanSetSendMethod(k);
+                for (int poll = 0; poll < 51 && !cc.ReceiveFlag[64]; poll++) Thread.Sleep(100);
+                Assert.True(cc.ReceiveFlag[64], "table part " + k + " not acked");
+                cc.ReceiveFlag[64] = false;
+            }
+        }
+
+        [Fact]
+        public void LanStreamingDeliversWholeImagesThatTheEmissivityTableChanges()
+        {
+            CommandClass cc = UseLan();
+            DataOutputEventArgs[] before = StreamedImage(cc, 0);
+            Assert.All(new ArraySegment<DataOutputEventArgs>(before, 0, 48), e => Assert.Equal(50, e.ReceiveDataOutputCommand.Length));
+            Assert.Equal(0, before[48].screeningOnOffFlg);
+            Assert.InRange(before[48].ReceiveThermistorA, 200, 300);
+
+            WriteEmissivityTable(cc, 0.5f);
+            DataOutputEventArgs[] after = StreamedImage(cc, 0);
+            WriteEmissivityTable(cc, 1.0f);
+            Assert.InRange(Peak(after) / (double)Peak(before), 1.8, 2.2);
+        }
+
+        [Fact]
+        public void SerialFrameRequestDeliversWholeImageAndEmissivityIsAcked()
+        {
+            Assert.True(File.ReadAllText("/proc/self/maps").Contains("ttyshim"), "stubs/ttyshim.c is not preloaded");
+            CommandClass cc = CommandClass.Instance;
+            // As SetInterfaceForm.applyButton_Click does it for USB (manual port).
+            cc.SerialFlag = true;
+            SerialClass serialC = SerialClass.Instance;
+            serialC.Baudrate = 115200;
+            serialC.Portname = standIn.Tty;
+            CommunicationInterfaceClass communicationInterfaceC = serialC;
+            communicationInterfaceC.SerialFlag = true;
+            communicationInterfaceC.open();
+            cc.CommunicationInterfaceC = communicationInterfaceC;
+            cc.SendIPAddress = IPAddress.Broadcast;
+
+            BlockingCollection<string> replies = new BlockingCollection<string>();
+            CommandClass.CommandReceiveEventHandler exyHandler = (sender, e) => replies.Add(e.eventData);
+            var lines = new ConcurrentDictionary<int, DataOutputEventArgs>();
+            CommandClass.DataReceiveEventHundler dataHandler = (sender, e) => lines[e.ReceiveLineNo] = e;
+            cc.exyReceiveCommandEvent += exyHandler;
+            cc.dataReceiveEvent += dataHandler;
+            try
+            {
+                cc.setGetExyDataCommand(1, 0, 1 / 1.0);
+                cc.exySendMethod();
+                Assert.Equal(StringClass.OKMESSAGE, Take(replies));
+
+                cc.getFrameDataRequestCommand(0);
+                Assert.True(cc.frameDataRequestSendMethod());
+                for (int i = 0; i < 50 && lines.Count < 49; i++) Thread.Sleep(100);
+                Assert.Equal(49, lines.Count);
+                Assert.Equal(50, lines[47].ReceiveDataOutputCommand.Length);
+                Assert.False(serialC.ReceiveErrFlg);
+            }
+            finally
+            {
+                cc.exyReceiveCommandEvent -= exyHandler;
+                cc.dataReceiveEvent -= dataHandler;
+                serialC.close();
+            }
+        }
+
+        [Fact]
+        public void OffsetWriteIsReadBackWithItsValue()
+        {
+            CommandClass cc = UseLan();
+            BlockingCollection<string> replies = new BlockingCollection<string>();
+            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
+            cc.offsetReceiveCommandEvent += handler;
+            try
+            {
+                cc.setGetMeasureTemperatureOffsetCommand(0x01, 0, -2.5, 0x00);
+                cc.offsetSendMethod();
+                string[] reply = Take(replies).Split(',');
+                Assert.Equal(StringClass.OKMESSAGE, reply[0]);
+                Assert.Equal(-2.5, Convert.ToDouble(reply[1]));
+
+                cc.setGetMeasureTemperatureOffsetCommand(0x00, 0, 0, 0x00);
+                cc.offsetSendMethod();
+                Assert.Equal(-2.5, Convert.ToDouble(Take(replies).Split(',')[1]));
+                Assert.Equal(-2.5, StreamedImage(cc, 0)[48].Offset_value);
+            }
+            finally
+            {
+                cc.setGetMeasureTemperatureOffsetCommand(0x01, 0, 0, 0x00);
+                cc.offsetSendMethod();
+                Take(replies);
+                cc.offsetReceiveCommandEvent -= handler;
+            }
+        }
+
+        [Fact]
+        public void SamplingCountAndSelfResetAreStoredAndReadBack()
+        {
+            CommandClass cc = UseLan();
+            BlockingCollection<string> replies = new BlockingCollection<string>();
+            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
+            cc.samplingCountReceiveCommandEvent += handler;
+            cc.SelfResetParameterReceiveCommandEvent += handler;
+            try
+            {
+                cc.setGetAlarmSamplingCountCommand(1, 0, 3);
+                cc.samplingCountSendMethod();
+                Assert.Equal(StringClass.OKMESSAGE + ",3", Take(replies));
+                cc.setGetAlarmSamplingCountCommand(0, 0, 1);
+                cc.samplingCountSendMethod();
+                Assert.Equal(StringClass.OKMESSAGE + ",3", Take(replies));
+
+                cc.SetGetSelfResetParameterCommand(1, 0, false);
+                cc.SelfResetParameterSendMethod();
+                Assert.Equal(StringClass.OKMESSAGE + ",0", Take(replies));
+                cc.SetGetSelfResetParameterCommand(0, 0, true);
+                cc.selfresetinterval = 1;
+                cc.SelfResetParameterSendMethod();
+                Assert.Equal(StringClass.OKMESSAGE + ",0", Take(replies));
+            }
+            finally
+            {
+                cc.setGetAlarmSamplingCountCommand(1, 0, 1);
+                cc.samplingCountSendMethod();
+                cc.SetGetSelfResetParameterCommand(1, 0, true);
+                cc.SelfResetParameterSendMethod();
+                cc.samplingCountReceiveCommandEvent -= handler;
+                cc.SelfResetParameterReceiveCommandEvent -= handler;
+            }
+        }
+
+        [Fact]
+        public void FirmwareVersionAndRawSendReply()
+        {
+            CommandClass cc = UseLan();
+            // As SelfResetControl.SelfResetSetButton_Click asks for it.
+            cc.getFairmwareRevision(0);
+            for (int i = 0; i < 3; i++)
+            {
+                cc.GetFirmWareSendMethod();
+                Thread.Sleep(330);
+                if (cc.ReReceiveflg)
+                {
+                    cc.ReReceiveflg = false;
+                    break;
+                }
+            }
+            Assert.True(cc.FirmWareVer >= 3.02);
+
+            // The engineering window's raw send: every frame of the list, replies shown as text.
+            BlockingCollection<string> replies = new BlockingCollection<string>();
+            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
+            cc.receiveCommandEvent += handler;
+            cc.getFairmwareRevision(1);
+            cc.ByteDataArrayList = (ArrayList)cc.ByteDataArrayList.Clone();
+            cc.sendMethod();
+            string reply = Take(replies);
+            cc.receiveCommandEvent -= handler;
+            Assert.Equal("7F 63 24 01 00 06 03 02", reply);
+        }
+
+        [Fact]
+        public void StoredImageLinesAreNakBeforeCaptureAndAckAfter()
+        {
+            CommandClass cc = UseLan();
+            BlockingCollection<DataOutputEventArgs> alarmLines = new BlockingCollection<DataOutputEventArgs>();
+            CommandClass.DataReceiveEventHundler handler = (sender, e) => alarmLines.Add(e);
+            cc.alarmImageDataReceiveEvent += handler;
+            BlockingCollection<DataOutputEventArgs> liveLines = new BlockingCollection<DataOutputEventArgs>();
+            CommandClass.DataReceiveEventHundler liveHandler = (sender, e) => { if (e.ReceiveSensorNo == 1) liveLines.Add(e); };
+            cc.dataReceiveEvent += liveHandler;
+            DataOutputEventArgs line;
+            try
+            {
+                cc.getCaptureVDataRequestCommand(1, 0, false);
+                cc.alarmSendMethod();
+                Assert.True(alarmLines.TryTake(out line, 5000));
+                Assert.False(line.AckNakFlag);
+
+                cc.captureCommand(1);
+                cc.dataRequestSendMethod();
+                for (int lineNo = 0; lineNo <= 48; lineNo++)
+                {
+                    cc.getCaptureVDataRequestCommand(1, lineNo, lineNo == 48);
+                    cc.alarmSendMethod();
+                    Assert.True(alarmLines.TryTake(out line, 5000));
+                    Assert.True(line.AckNakFlag);
+                    Assert.Equal(lineNo, line.ReceiveLineNo);
+                    Assert.Equal(1, line.ReceiveSensorNo);
+                }
+
+                // Capture mode (mainForm's captureModeTimer) shows the stored image as the live one.
+                cc.CaptureModeFlag = true;
+                cc.getCaptureVDataRequestCommand(1, 5, false);
+                cc.dataRequestSendMethod();
+                Assert.True(liveLines.TryTake(out line, 5000));
+                Assert.Equal(5, line.ReceiveLineNo);
+                Assert.Empty(alarmLines);
+            }
+            finally
+            {
+                cc.CaptureModeFlag = false;
+                cc.alarmImageDataReceiveEvent -= handler;
+                cc.dataReceiveEvent -= liveHandler;
+            }
+        }
+
+        [Fact]
+        public void NoReplyGivesSendError()
+        {
+            CommandClass cc = UseLan();
+            BlockingCollection<string> replies = new BlockingCollection<string>();
+            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
+            cc.samplingCountReceiveCommandEvent += handler;
+            // The stand-in plays sensors 0 and 1 only.
+            cc.setGetAlarmSamplingCountCommand(0, 3, 1);
+            cc.samplingCountSendMethod();
+            string reply = Take(replies);
+            cc.samplingCountReceiveCommandEvent -= handler;
+            Assert.Equal(StringClass.SENDERROR, reply);
+        }
+    }
+}
