@@ -24,7 +24,7 @@ namespace TP_L
      * 0x02  frame request (serial polling)         0                      reply: one image, 49 × 0x10
      * 0x10  line data (sensor→PC)                  line 0..48             see "line payload"
      * 0x11  capture (into the stored image)        0                      ACK
-     * 0x12  stored-image line request             line 0..48             [6] 1 = last line. Reply:
+     * 0x12  stored-image line request              line 0..48             [6] 1 = last line. Reply:
      *                                                                     ACK + line payload, NAK while
      *                                                                     no image is stored
      * 0x20  emissivity (serial)                    1 set / 0 get          [6..9] float32 1/ε; reply:
@@ -54,6 +54,10 @@ namespace TP_L
      *               [28] frame output frequency; [29] external trigger; [30..61] 16 × int16
      *               screening average table ([15] = selector, e.g. 3 for 0.3); [62..67] max X,
      *               max Y, area start X, start Y, end X, end Y.
+     *
+     * Setting replies reach the forms as StringClass.OKMESSAGE + "," + value (NAK: NGMESSAGE; no
+     * reply within REPLYTIMEOUT or a failed send: SENDERROR). A new reply code takes a case in
+     * receiveData (and, for a form's event, one in commandReply and setButtonEnable).
      */
 
     /// <summary>
