@@ -3,27 +3,22 @@ namespace TP_L
     /// <summary>
     /// CommandClass: the settings forms whose buttons are enabled again after each reply or
     /// time-out (the forms hide their close box while the button is disabled, and mainForm holds
-    /// back the WDT command meanwhile).
+    /// back the WDT command meanwhile). The offset form's part is in CommandClass.Offset.cs, which
+    /// builds with OffsetForm.
     /// </summary>
     public partial class CommandClass
     {
         EmissivitySetForm workEmiSetF;
-        OffsetForm workOffsetF;
         SelfResetControl workSelfResetF;
         SetSamplingCountForm workSamplingCountF;
+        AlarmSetForm workAlarmSetF;
+        ScreeningSetForm workScreeningsetF;
 
         /// <summary>放射率設定画面 (serial replies)</summary>
         public EmissivitySetForm WorkEmiSetF
         {
             get { return workEmiSetF; }
             set { workEmiSetF = value; }
-        }
-
-        /// <summary>オフセット設定画面</summary>
-        public OffsetForm WorkOffsetF
-        {
-            get { return workOffsetF; }
-            set { workOffsetF = value; }
         }
 
         /// <summary>セルフリセットパラメータ設定画面</summary>
@@ -40,6 +35,25 @@ namespace TP_L
             set { workSamplingCountF = value; }
         }
 
+        /// <summary>警報設定画面 (alarm settings, and the stored-image fetch it starts)</summary>
+        public AlarmSetForm WorkAlarmSetF
+        {
+            get { return workAlarmSetF; }
+            set { workAlarmSetF = value; }
+        }
+
+        /// <summary>スクリーニング設定画面</summary>
+        public ScreeningSetForm WorkScreeningsetF
+        {
+            get { return workScreeningsetF; }
+            set { workScreeningsetF = value; }
+        }
+
+        /// <summary>
+        /// オフセット設定画面のボタンを有効に戻す (CommandClass.Offset.cs)
+        /// </summary>
+        partial void setOffsetButtonEnable();
+
         partial void setButtonEnable(byte code)
         {
             switch (code)
@@ -51,10 +65,7 @@ namespace TP_L
                     }
                     break;
                 case OFFSETCOMMAND:
-                    if (workOffsetF != null)
-                    {
-                        workOffsetF.setButtonBool(true);
-                    }
+                    setOffsetButtonEnable();
                     break;
                 case SAMPLINGCOUNTCOMMAND:
                     if (workSamplingCountF != null)
@@ -66,6 +77,20 @@ namespace TP_L
                     if (workSelfResetF != null)
                     {
                         workSelfResetF.setButtonBool(true);
+                    }
+                    break;
+                case ALARMCOMMAND:
+                case ALARMEXTENSIONCOMMAND:
+                case CAPTUREVDATACOMMAND:
+                    if (workAlarmSetF != null)
+                    {
+                        workAlarmSetF.setButtunBool(true);
+                    }
+                    break;
+                case SCREENINGCOMMAND:
+                    if (workScreeningsetF != null)
+                    {
+                        workScreeningsetF.setButtonBool(true);
                     }
                     break;
             }

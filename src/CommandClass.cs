@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -36,13 +37,38 @@ namespace TP_L
      * 0x24  firmware version                       0                      reply [6] major [7] minor
      *                                                                     (3, 2 = 3.02)
      * 0x25  WDT reset cancel                       mode                   no reply
-     * 0x30-0x3F  alarm, mask, screening (free for the alarm and screening settings)
+     * 0x30  alarm settings                         1 write / 0 read       int16 [6] alarm temperature,
+     *                                                                     [8] area start X [9] start Y
+     *                                                                     [10] end X [11] end Y (0..47,
+     *                                                                     0..46); reply: the stored
+     *                                                                     values (NAK: out of range). A
+     *                                                                     write puts the sensor in alarm
+     *                                                                     mode (status mode 0)
+     * 0x31  alarm extension (mask)                 1 write / 0 read       [6] mask 1 on / 0 off, [7] mask
+     *                                                                     start X [8] start Y [9] end X
+     *                                                                     [10] end Y; reply: stored. The
+     *                                                                     mask's pixels are left out of
+     *                                                                     the alarm area
+     * 0x32  screening parameters                   1 write / 0 read       [6] moving-average frequency
+     *                                                                     (3..15), int16 [7] warning
+     *                                                                     temperature, [9] standard value,
+     *                                                                     [11] algorithm (0 average,
+     *                                                                     1 median, 2 average+median),
+     *                                                                     [12] frame output frequency;
+     *                                                                     reply: stored. A write puts the
+     *                                                                     sensor in screening mode (1)
+     * 0x33-0x3F  free (alarm and screening)
      * 0x40  table write (LAN)                      table no (6 =          [6] readFlag [7..8] writeAdd
      *       emissivity, 1/ε per entry; 48 lines × 50 values = 2400,       (table size) [9..10] readAdd
      *       entry line × 50 + column)                                     (first entry) [11..12] readNum
      *                                                                     (entries) [13..] float32 each;
      *                                                                     reply: ACK (ReceiveFlag[64])
-     * 0x50-0x5F  sensor LAN settings (free for them)
+     * 0x50  sensor LAN settings                    1 write / 0 read       [6..9] IP address, [10..13]
+     *                                                                     subnet mask, [14..17] default
+     *                                                                     gateway; reply: ACK with the
+     *                                                                     stored values (ReceiveFlag[0x50],
+     *                                                                     LanSetData), taken on restart
+     * 0x51-0x5F  free (sensor LAN settings)
      *
      * Line payload (0x10, and 0x12 with ACK): [6] flags (bit0 = AD counts instead of tenths of °C)
      *   line 0..47: [7..106] 50 × int16 = left stability, 48 pixels, right stability (line 0 is the
@@ -58,6 +84,14 @@ namespace TP_L
      * Setting replies reach the forms as StringClass.OKMESSAGE + "," + value (NAK: NGMESSAGE; no
      * reply within REPLYTIMEOUT or a failed send: SENDERROR). A new reply code takes a case in
      * receiveData (and, for a form's event, one in commandReply and setButtonEnable).
+     * The alarm replies: the values of 0x30 / 0x31 go to alarmGetDataReceiveEvent /
+     * setGetAlarmExtensionCommandReceiveEvent as "OK,value,…" (temperatures "0.0", invariant
+     * culture), and the status ends in alarmReceiveCommandEvent once the last frame queued for
+     * alarmSetSendMethod is answered; a stored-image line request (alarmSendMethod) that gets no
+     * reply also ends there with SENDERROR. The screening reply goes to
+     * ScreeningParameterReceiveCommandEvent as "OK,frequency,warning,standard,algorithm,frame
+     * frequency". (The status line's external trigger is the sensor's trigger input, which no
+     * command sets.)
      */
 
     /// <summary>
@@ -88,7 +122,11 @@ namespace TP_L
         public const byte SELFRESETCOMMAND = 0x23;
         public const byte FIRMWARECOMMAND = 0x24;
         public const byte WDTRESETCANCELCOMMAND = 0x25;
+        public const byte ALARMCOMMAND = 0x30;
+        public const byte ALARMEXTENSIONCOMMAND = 0x31;
+        public const byte SCREENINGCOMMAND = 0x32;
         public const byte TABLECOMMAND = 0x40;
+        public const byte LANSETCOMMAND = 0x50;
 
         /// <summary>
         /// 応答待ち時間 (ms): a setting reply that has not come by then is reported as SENDERROR
@@ -117,6 +155,14 @@ namespace TP_L
         public event DataReceiveEventHundler dataReceiveEvent;
         /// <summary>保存画像データ (stored-image lines, the alarm image fetch)</summary>
         public event DataReceiveEventHundler alarmImageDataReceiveEvent;
+        /// <summary>警報設定応答 "text" (the end of an alarm settings exchange or of a line request)</summary>
+        public event CommandReceiveEventHandler alarmReceiveCommandEvent;
+        /// <summary>警報設定値 "text,temperature,start X,start Y,end X,end Y"</summary>
+        public event alarmGetDataReceiveEventHundler alarmGetDataReceiveEvent;
+        /// <summary>警報拡張設定値 (mask) "text,on,start X,start Y,end X,end Y"</summary>
+        public event alarmGetDataReceiveEventHundler setGetAlarmExtensionCommandReceiveEvent;
+        /// <summary>スクリーニングパラメータ応答 "text[,frequency,warning,standard,algorithm,frame frequency]"</summary>
+        public event CommandReceiveEventHandler ScreeningParameterReceiveCommandEvent;
         #endregion
 
         /// <summary>
@@ -151,6 +197,13 @@ namespace TP_L
         bool tableSetFlag = false;
         /// <summary>the last stored-image request went out through alarmSendMethod</summary>
         bool alarmImageRequestFlag = false;
+        /// <summary>the frame at [0] is alarm settings, which an alarm extension frame follows</summary>
+        bool alarmSetFlag = false;
+        /// <summary>警報設定: frames still to be sent, each on the ACK of the one before</summary>
+        ArrayList alarmSetList = new ArrayList();
+        IPAddress alarmSetAddress;
+        /// <summary>センサLAN設定: the values of the last LAN settings reply</summary>
+        byte[] lanSetData = new byte[12];
         System.Timers.Timer replyTimer;
         /// <summary>応答待ちコマンド (0: none)</summary>
         byte waitCommandNo = 0;
@@ -248,6 +301,15 @@ namespace TP_L
         }
 
         /// <summary>
+        /// センサLAN設定値 of the last reply (IP address, subnet mask, default gateway: 4 bytes
+        /// each); written before ReceiveFlag[LANSETCOMMAND]
+        /// </summary>
+        public byte[] LanSetData
+        {
+            get { return lanSetData; }
+        }
+
+        /// <summary>
         /// 自動撮影モード: stored-image lines asked for by dataRequestSendMethod go to the live
         /// image (dataReceiveEvent); those asked for by alarmSendMethod still go to
         /// alarmImageDataReceiveEvent
@@ -279,6 +341,7 @@ namespace TP_L
             lock (sendLockobj)
             {
                 tableSetFlag = false;
+                alarmSetFlag = false;
                 ArrayList workList = new ArrayList();
                 workList.Add(frame);
                 byteDataArrayList = workList;
@@ -386,6 +449,72 @@ namespace TP_L
         }
 
         /// <summary>
+        /// 警報設定書込み(1)/読出し(0), alarm temperature in °C; an alarm extension command built
+        /// next is queued after it (alarmSetSendMethod)
+        /// </summary>
+        public void setGetAlarmCommand(byte setGet, byte sensorNo, double alarmTemp, byte startX, byte startY, byte endX, byte endY)
+        {
+            byte[] frame = makeCommand(ALARMCOMMAND, sensorNo, setGet);
+            setInt16(frame, PAYLOAD, (int)Math.Round(alarmTemp * 10));
+            frame[PAYLOAD + 2] = startX;
+            frame[PAYLOAD + 3] = startY;
+            frame[PAYLOAD + 4] = endX;
+            frame[PAYLOAD + 5] = endY;
+            setCommand(frame);
+            alarmSetFlag = true;
+        }
+
+        /// <summary>
+        /// 警報拡張(マスク)設定書込み(1)/読出し(0): queued after the alarm settings frame built
+        /// just before, or alone
+        /// </summary>
+        public void setGetAlarmExtensionCommand(byte setGet, byte sensorNo, byte maskOn, byte startX, byte startY, byte endX, byte endY)
+        {
+            byte[] frame = makeCommand(ALARMEXTENSIONCOMMAND, sensorNo, setGet);
+            frame[PAYLOAD] = maskOn;
+            frame[PAYLOAD + 1] = startX;
+            frame[PAYLOAD + 2] = startY;
+            frame[PAYLOAD + 3] = endX;
+            frame[PAYLOAD + 4] = endY;
+            lock (sendLockobj)
+            {
+                if (alarmSetFlag)
+                {
+                    alarmSetFlag = false;
+                    byteDataArrayList.Add(frame);
+                    return;
+                }
+            }
+            setCommand(frame);
+        }
+
+        /// <summary>
+        /// スクリーニングパラメータ書込み(1)/読出し(0), temperatures in °C
+        /// </summary>
+        public void setGetScreeningParameterCommand(byte setGet, byte sensorNo, byte movingAverageFrequency, double warningTemp, double standardValue, byte algorithm, byte frameFrequency)
+        {
+            byte[] frame = makeCommand(SCREENINGCOMMAND, sensorNo, setGet);
+            frame[PAYLOAD] = movingAverageFrequency;
+            setInt16(frame, PAYLOAD + 1, (int)Math.Round(warningTemp * 10));
+            setInt16(frame, PAYLOAD + 3, (int)Math.Round(standardValue * 10));
+            frame[PAYLOAD + 5] = algorithm;
+            frame[PAYLOAD + 6] = frameFrequency;
+            setCommand(frame);
+        }
+
+        /// <summary>
+        /// センサLAN設定書込み(1)/読出し(0), sent with lanSetSendMethod(0)
+        /// </summary>
+        public void setGetLanSetCommand(byte setGet, byte sensorNo, IPAddress ipAddress, IPAddress subnetMask, IPAddress defaultGateway)
+        {
+            byte[] frame = makeCommand(LANSETCOMMAND, sensorNo, setGet);
+            Array.Copy(ipAddress.GetAddressBytes(), 0, frame, PAYLOAD, 4);
+            Array.Copy(subnetMask.GetAddressBytes(), 0, frame, PAYLOAD + 4, 4);
+            Array.Copy(defaultGateway.GetAddressBytes(), 0, frame, PAYLOAD + 8, 4);
+            setCommand(frame);
+        }
+
+        /// <summary>
         /// WDTリセットキャンセル
         /// </summary>
         public void WDTResetCancelCommand(byte mode, byte sensorNo)
@@ -484,10 +613,56 @@ namespace TP_L
             return sendCommand(getCommand(0), sendIPAddress);
         }
 
+        /// <summary>
+        /// 保存画像のライン要求送信: a request that gets no reply within REPLYTIMEOUT ends in
+        /// alarmReceiveCommandEvent with SENDERROR
+        /// </summary>
         public void alarmSendMethod()
         {
             alarmImageRequestFlag = true;
-            sendCommand(getCommand(0), sendIPAddress);
+            sendWaitMethod(CAPTUREVDATACOMMAND);
+        }
+
+        /// <summary>
+        /// 警報設定送信: the alarm settings frame, then the alarm extension frame queued after it
+        /// once the first is acknowledged
+        /// </summary>
+        public void alarmSetSendMethod()
+        {
+            lock (sendLockobj)
+            {
+                alarmSetList = (ArrayList)byteDataArrayList.Clone();
+            }
+            alarmSetAddress = sendIPAddress;
+            alarmSetNextMethod();
+        }
+
+        /// <summary>
+        /// 警報設定の次のフレームを送信 (false: none left)
+        /// </summary>
+        private bool alarmSetNextMethod()
+        {
+            byte[] frame;
+            lock (sendLockobj)
+            {
+                if (alarmSetList.Count == 0)
+                {
+                    return false;
+                }
+                frame = (byte[])alarmSetList[0];
+                alarmSetList.RemoveAt(0);
+            }
+            startReplyWait(frame[2]);
+            if (!sendCommand(frame, alarmSetAddress))
+            {
+                commandReply(frame[2], StringClass.SENDERROR);
+            }
+            return true;
+        }
+
+        public void ScreeningParameterSendMethod()
+        {
+            sendWaitMethod(SCREENINGCOMMAND);
         }
 
         public void exySendMethod()
@@ -567,6 +742,21 @@ namespace TP_L
             }
         }
 
+        /// <summary>
+        /// 応答待ち終了 (without a reply text: the reply's own event carries it on)
+        /// </summary>
+        private void endReplyWait(byte code)
+        {
+            lock (replyLockobj)
+            {
+                if (waitCommandNo == code)
+                {
+                    replyTimer.Stop();
+                    waitCommandNo = 0;
+                }
+            }
+        }
+
         private void replyTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             byte code;
@@ -585,14 +775,7 @@ namespace TP_L
         /// </summary>
         private void commandReply(byte code, string message)
         {
-            lock (replyLockobj)
-            {
-                if (waitCommandNo == code)
-                {
-                    replyTimer.Stop();
-                    waitCommandNo = 0;
-                }
-            }
+            endReplyWait(code);
             CommandReceiveEventHandler handler = null;
             switch (code)
             {
@@ -607,6 +790,19 @@ namespace TP_L
                     break;
                 case SELFRESETCOMMAND:
                     handler = SelfResetParameterReceiveCommandEvent;
+                    break;
+                case ALARMCOMMAND:
+                case ALARMEXTENSIONCOMMAND:
+                case CAPTUREVDATACOMMAND:
+                    // An alarm exchange that ends here sends nothing more.
+                    lock (sendLockobj)
+                    {
+                        alarmSetList.Clear();
+                    }
+                    handler = alarmReceiveCommandEvent;
+                    break;
+                case SCREENINGCOMMAND:
+                    handler = ScreeningParameterReceiveCommandEvent;
                     break;
             }
             if (handler != null)
@@ -640,11 +836,18 @@ namespace TP_L
             bool ack = frame[5] == ACK;
             string okMessage = ack ? StringClass.OKMESSAGE : StringClass.NGMESSAGE;
             DataReceiveEventHundler dataHandler;
+            alarmGetDataReceiveEventHundler alarmDataHandler;
 
             // Flags first: the firmware check polls ReReceiveflg on a sleeping UI thread, and the
             // events below may wait for that thread.
             if (ack)
             {
+                if (code == LANSETCOMMAND)
+                {
+                    byte[] workData = new byte[12];
+                    Array.Copy(frame, PAYLOAD, workData, 0, workData.Length);
+                    lanSetData = workData;
+                }
                 ReceiveFlag[code] = true;
             }
             switch (code)
@@ -664,6 +867,7 @@ namespace TP_L
                     }
                     else
                     {
+                        endReplyWait(code);
                         dataHandler = alarmImageDataReceiveEvent;
                     }
                     if (dataHandler != null)
@@ -695,6 +899,39 @@ namespace TP_L
                     }
                     commandReply(code, ack ? okMessage + "," + frame[PAYLOAD].ToString() : okMessage);
                     break;
+                case ALARMCOMMAND:
+                case ALARMEXTENSIONCOMMAND:
+                    if (ack)
+                    {
+                        string values;
+                        if (code == ALARMCOMMAND)
+                        {
+                            alarmDataHandler = alarmGetDataReceiveEvent;
+                            values = tempText(getInt16(frame, PAYLOAD)) + "," + frame[PAYLOAD + 2] + "," + frame[PAYLOAD + 3] + "," +
+                                frame[PAYLOAD + 4] + "," + frame[PAYLOAD + 5];
+                        }
+                        else
+                        {
+                            alarmDataHandler = setGetAlarmExtensionCommandReceiveEvent;
+                            values = frame[PAYLOAD] + "," + frame[PAYLOAD + 1] + "," + frame[PAYLOAD + 2] + "," +
+                                frame[PAYLOAD + 3] + "," + frame[PAYLOAD + 4];
+                        }
+                        if (alarmDataHandler != null)
+                        {
+                            alarmDataHandler(this, new ReceiveEventArgs(okMessage + "," + values));
+                        }
+                        // The next queued frame carries the exchange on; the last one ends it.
+                        if (alarmSetNextMethod())
+                        {
+                            break;
+                        }
+                    }
+                    commandReply(code, okMessage);
+                    break;
+                case SCREENINGCOMMAND:
+                    commandReply(code, ack ? okMessage + "," + frame[PAYLOAD] + "," + tempText(getInt16(frame, PAYLOAD + 1)) + "," +
+                        tempText(getInt16(frame, PAYLOAD + 3)) + "," + frame[PAYLOAD + 5] + "," + frame[PAYLOAD + 6] : okMessage);
+                    break;
             }
 
             CommandReceiveEventHandler handler = receiveCommandEvent;
@@ -708,6 +945,14 @@ namespace TP_L
                 }
                 handler(this, new ReceiveEventArgs(BitConverter.ToString(frame, 0, length).Replace('-', ' ')));
             }
+        }
+
+        /// <summary>
+        /// 温度 (tenths of °C) → "0.0" text of a reply (invariant: the replies are split on ',')
+        /// </summary>
+        private static string tempText(int tenths)
+        {
+            return (tenths / 10.0).ToString("0.0", CultureInfo.InvariantCulture);
         }
 
         /// <summary>

@@ -13,9 +13,13 @@ These machines have no sensor, so this small program plays one or more 48x47-pix
 It does the sensor's work from what it receives, in the wire format described at the top of
 src/CommandClass.cs: a synthetic temperature image (a warm spot that circles over a room-
 temperature background, thermistor values) changed by the emissivity table and the offset it
-was sent; each setting stored and read back; a stored image taken by the capture command for the
-line requests (NAK while there is none); firmware version 3.02; WDT reset cancel accepted
-silently. One log line per frame received or sent (per image for streamed images), to stderr or
+was sent; each setting stored and read back; every image judged against the alarm settings (the
+maximum of the alarm area outside the mask over the alarm temperature) or, in screening mode,
+the screening parameters (the moving average of that maximum over the warning value), and the
+result shown in the status line; a stored image, taken by the capture command or when an alarm
+comes on, for the line requests (NAK while there is none); the LAN settings it is sent kept
+(and only reported: it goes on listening where it was started); firmware version 3.02; WDT
+reset cancel accepted silently. One log line per frame received or sent (per image for streamed images), to stderr or
 to --log FILE.
 
 To add a command: write a method cmd_xx(self, frame) on Sensor that returns the reply frames
@@ -47,7 +51,8 @@ LINES = 49                    # line 0 black reference, 1..47 image rows, 48 sta
 
 DATAOUTPUT, FRAMEREQUEST, LINEDATA, CAPTURE, CAPTUREVDATA = 0x01, 0x02, 0x10, 0x11, 0x12
 EXY, OFFSET, SAMPLINGCOUNT, SELFRESET, FIRMWARE, WDTRESETCANCEL = 0x20, 0x21, 0x22, 0x23, 0x24, 0x25
-TABLE = 0x40
+ALARM, ALARMEXTENSION, SCREENING = 0x30, 0x31, 0x32
+TABLE, LANSET = 0x40, 0x50
 EMISSIVITYTABLE = 6
 TABLESIZE = 48 * 50           # one 1/emissivity per value of lines 0..47
 
@@ -65,7 +70,7 @@ def int16(value):
 class Sensor:
     """One sensor: its settings, its image and its answers to commands."""
 
-    def __init__(self, no):
+    def __init__(self, no, ip):
         self.no = no
         self.emissivity_table = [1.0] * TABLESIZE      # 1/emissivity per line value
         self.tables = {}                               # other tables by number
@@ -73,10 +78,16 @@ class Sensor:
         self.sampling_count = 1
         self.self_reset = True
         self.firmware = (3, 2)
-        # status line mode 0 (alarm form): alarm temperature and area
+        # status line mode 0 (alarm form): alarm temperature, area and mask; mode 1 (screening)
         self.mode = 0
         self.alarm_temp = 500
         self.alarm_area = (0, 0, XSIZE - 1, YSIZE - 1)
+        self.mask = (0, 0, 0, 0, 0)                    # on, start X, start Y, end X, end Y
+        # moving-average frequency, warning value, standard value, algorithm, frame output frequency
+        self.screening = (5, 375, 365, 0, 1)
+        self.measured = []                             # the last area maxima (screening)
+        self.alarm = False
+        self.lan_settings = socket.inet_aton(ip) + bytes([255, 255, 255, 0, 0, 0, 0, 0])
         self.stored_image = None
         self.stream_targets = set()
         self.start = time.time()
@@ -110,23 +121,41 @@ class Sensor:
                 row.append(temps[y][x])
             row.append(ambient)
             lines.append(b'\x00' + b''.join(int16(v) for v in row))
+        alarm = self.alarm
         lines.append(self.status_payload(temps, ambient))
+        if self.alarm and not alarm:
+            self.stored_image = lines                  # the image of the moment the alarm came on
         return lines
 
     def status_payload(self, temps, ambient):
+        """The status line; judges the image and sets self.alarm."""
         sx, sy, ex, ey = self.alarm_area
-        area = [(temps[y][x], x, y) for y in range(sy, ey + 1) for x in range(sx, ex + 1)]
-        maximum, max_x, max_y = max(area)
-        alarm = 1 if maximum > self.alarm_temp else 0
+        on, mx0, my0, mx1, my1 = self.mask
+        area = [(temps[y][x], x, y) for y in range(sy, ey + 1) for x in range(sx, ex + 1)
+                if not (on and mx0 <= x <= mx1 and my0 <= y <= my1)]
+        maximum, max_x, max_y = max(area or [(ambient, sx, sy)])
+        frequency, warning, standard, algorithm, frame_frequency = self.screening
         p = bytearray(62)                              # frame bytes 6..67
         p[0] = 0                                       # flags: tenths of a degree C
         p[1:7] = int16(ambient + 1) + int16(ambient - 1) + int16(ambient + 3)
-        p[7] = alarm                                   # alarm info
         p[8] = self.mode
-        p[9] = alarm                                   # alarm flag
-        p[11:13] = int16(self.alarm_temp)
+        if self.mode == 1:
+            self.measured = (self.measured + [maximum])[-frequency:]
+            values = sorted(self.measured)
+            mean, median = sum(values) / len(values), values[len(values) // 2]
+            moving = (mean, median, (mean + median) / 2)[algorithm]
+            self.alarm = moving > warning
+            p[10] = frequency
+            p[11:15] = int16(warning) + int16(standard)
+            p[17:19] = int16(moving)
+            p[21] = algorithm
+        else:
+            self.alarm = maximum > self.alarm_temp
+            p[11:13] = int16(self.alarm_temp)
+        p[7] = p[9] = 1 if self.alarm else 0           # alarm info, alarm flag
         p[15:17] = int16(maximum)
         p[19:21] = int16(self.offset)
+        p[22] = frame_frequency                        # the external trigger input [23] stays 0
         p[56:62] = bytes([max_x, max_y, sx, sy, ex, ey])
         return bytes(p)
 
@@ -183,6 +212,39 @@ class Sensor:
     def cmd_wdt_reset_cancel(self, data):
         return []
 
+    def cmd_alarm(self, data):
+        if data[4] == 1:
+            temp = struct.unpack('>h', data[6:8])[0]
+            sx, sy, ex, ey = data[8:12]
+            if not (-200 <= temp <= 3000 and sx <= ex < XSIZE and sy <= ey < YSIZE):
+                return [frame(ALARM, self.no, 1, NAK)]
+            self.alarm_temp, self.alarm_area, self.mode = temp, (sx, sy, ex, ey), 0
+        return [frame(ALARM, self.no, data[4], ACK, int16(self.alarm_temp) + bytes(self.alarm_area))]
+
+    def cmd_alarm_extension(self, data):
+        if data[4] == 1:
+            on, sx, sy, ex, ey = data[6:11]
+            if not (on <= 1 and sx <= ex < XSIZE and sy <= ey < YSIZE):
+                return [frame(ALARMEXTENSION, self.no, 1, NAK)]
+            self.mask = (on, sx, sy, ex, ey)
+        return [frame(ALARMEXTENSION, self.no, data[4], ACK, bytes(self.mask))]
+
+    def cmd_screening(self, data):
+        if data[4] == 1:
+            frequency, algorithm, frame_frequency = data[6], data[11], data[12]
+            warning, standard = struct.unpack('>hh', data[7:11])
+            if not (3 <= frequency <= 15 and algorithm <= 2 and -200 <= warning <= 3000 and -200 <= standard <= 3000):
+                return [frame(SCREENING, self.no, 1, NAK)]
+            self.screening, self.mode, self.measured = (frequency, warning, standard, algorithm, frame_frequency), 1, []
+        frequency, warning, standard, algorithm, frame_frequency = self.screening
+        return [frame(SCREENING, self.no, data[4], ACK,
+                      bytes([frequency]) + int16(warning) + int16(standard) + bytes([algorithm, frame_frequency]))]
+
+    def cmd_lan_set(self, data):
+        if data[4] == 1:
+            self.lan_settings = bytes(data[6:18])
+        return [frame(LANSET, self.no, data[4], ACK, self.lan_settings)]
+
     def cmd_table(self, data):
         table_no = data[4]
         size, start, count = struct.unpack('>hhh', data[7:13])
@@ -205,7 +267,11 @@ Sensor.HANDLERS = {
     SELFRESET: Sensor.cmd_self_reset,
     FIRMWARE: Sensor.cmd_firmware,
     WDTRESETCANCEL: Sensor.cmd_wdt_reset_cancel,
+    ALARM: Sensor.cmd_alarm,
+    ALARMEXTENSION: Sensor.cmd_alarm_extension,
+    SCREENING: Sensor.cmd_screening,
     TABLE: Sensor.cmd_table,
+    LANSET: Sensor.cmd_lan_set,
 }
 
 
@@ -223,7 +289,7 @@ def frame_length(data):
 
 class StandIn:
     def __init__(self, args):
-        self.sensors = {no: Sensor(no) for no in args.sensors}
+        self.sensors = {no: Sensor(no, args.ip[0]) for no in args.sensors}
         self.logfile = open(args.log, 'a', buffering=1) if args.log else sys.stderr
         self.sockets = []
         for ip in args.ip:
@@ -295,8 +361,8 @@ class StandIn:
 
     def stream(self):
         for sensor in self.sensors.values():
+            frames = sensor.image_frames()             # every image is judged, streamed or not
             if sensor.stream_targets:
-                frames = sensor.image_frames()
                 for sock, address in list(sensor.stream_targets):
                     for data in frames:
                         sock.sendto(data, address)
