@@ -76,7 +76,11 @@ namespace TP_L
             string fileName = saveFolder + "\\ALARM_" + imageTime.ToString("yyyyMMdd_HHmmss");
             try
             {
-                sensorBmp.Save(fileName + ".bmp", ImageFormat.Bmp);
+                // Through a stream, so that the file name takes the same path as the CSV's.
+                using (FileStream fs = new FileStream(fileName + ".bmp", FileMode.Create))
+                {
+                    sensorBmp.Save(fs, ImageFormat.Bmp);
+                }
                 using (StreamWriter sw = new StreamWriter(fileName + ".csv", false, Encoding.Default))
                 {
                     for (int y = 0; y < sensorTemp.GetLength(1); y++)
