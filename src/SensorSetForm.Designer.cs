@@ -78,9 +78,9 @@ namespace TP_L
             // 
             this.sensorComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.sensorComboBox.FormattingEnabled = true;
-            this.sensorComboBox.Location = new System.Drawing.Point(110, 17);
+            this.sensorComboBox.Location = new System.Drawing.Point(130, 17);
             this.sensorComboBox.Name = "sensorComboBox";
-            this.sensorComboBox.Size = new System.Drawing.Size(119, 20);
+            this.sensorComboBox.Size = new System.Drawing.Size(100, 20);
             this.sensorComboBox.TabIndex = 1;
             // 
             // checkButton
@@ -104,7 +104,7 @@ namespace TP_L
             // 
             // ipTextBox
             // 
-            this.ipTextBox.Location = new System.Drawing.Point(110, 45);
+            this.ipTextBox.Location = new System.Drawing.Point(130, 45);
             this.ipTextBox.Name = "ipTextBox";
             this.ipTextBox.Size = new System.Drawing.Size(119, 19);
             this.ipTextBox.TabIndex = 4;
@@ -120,7 +120,7 @@ namespace TP_L
             // 
             // subnetMaskTextBox
             // 
-            this.subnetMaskTextBox.Location = new System.Drawing.Point(110, 71);
+            this.subnetMaskTextBox.Location = new System.Drawing.Point(130, 71);
             this.subnetMaskTextBox.Name = "subnetMaskTextBox";
             this.subnetMaskTextBox.Size = new System.Drawing.Size(119, 19);
             this.subnetMaskTextBox.TabIndex = 6;
@@ -136,7 +136,7 @@ namespace TP_L
             // 
             // gatewayTextBox
             // 
-            this.gatewayTextBox.Location = new System.Drawing.Point(110, 97);
+            this.gatewayTextBox.Location = new System.Drawing.Point(130, 97);
             this.gatewayTextBox.Name = "gatewayTextBox";
             this.gatewayTextBox.Size = new System.Drawing.Size(119, 19);
             this.gatewayTextBox.TabIndex = 8;
