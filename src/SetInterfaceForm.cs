@@ -502,7 +502,8 @@ namespace TP_L
                 bool flag;
                 while (true)
                 {
-                    if (comExistFlag)
+                    // Mono never raises DataReceived, so bytes waiting in the port count as well.
+                    if (comExistFlag || (inSerialC.IsOpen && inSerialC.BytesToRead > 0))
                     {
                         comExistFlag = false;
                         num = 0;

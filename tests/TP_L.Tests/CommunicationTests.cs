@@ -125,19 +125,20 @@ namespace TP_L.Tests
         }
 
         [Fact]
-        public void SerialFrameRequestDeliversWholeImageAndEmissivityIsAcked()
+        public void SerialPortSearchFindsTheSensorAndFrameRequestDeliversWholeImage()
         {
             Assert.True(File.ReadAllText("/proc/self/maps").Contains("ttyshim"), "stubs/ttyshim.c is not preloaded");
             CommandClass cc = CommandClass.Instance;
-            // As SetInterfaceForm.applyButton_Click does it for USB (manual port).
-            cc.SerialFlag = true;
-            SerialClass serialC = SerialClass.Instance;
-            serialC.Baudrate = 115200;
-            serialC.Portname = standIn.Tty;
-            CommunicationInterfaceClass communicationInterfaceC = serialC;
-            communicationInterfaceC.SerialFlag = true;
-            communicationInterfaceC.open();
-            cc.CommunicationInterfaceC = communicationInterfaceC;
+            // USB with the automatic port search, applied hidden as the start-up does it when the
+            // preferences are omitted.
+            SetInterfaceForm setInterfaceF = new SetInterfaceForm(true);
+            setInterfaceF.setComboBoxAdd();
+            setInterfaceF.stringSetMethod();
+            setInterfaceF.SetInterfaceFormLoad();
+            setInterfaceF.applyButton_Click(null, null);
+            SerialClass serialC = (SerialClass)setInterfaceF.CommunicationInterfaceC;
+            Assert.Equal(standIn.Tty, serialC.Portname);
+            cc.CommunicationInterfaceC = serialC;
             cc.SendIPAddress = IPAddress.Broadcast;
 
             BlockingCollection<string> replies = new BlockingCollection<string>();
