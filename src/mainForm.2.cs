@@ -282,6 +282,7 @@ namespace TP_L
                 autoMenuItem.Checked = false;
                 maxMenuItem.Checked = false;
                 minMenuItem.Checked = false;
+                sensorMenuStateSet();
             }
             // The handler is attached again whether or not the dialog returned OK.
             this.sensorTabControl.Selected += this.sensorTabControl_Selected;
