@@ -58,7 +58,6 @@ namespace TP_L
             //通信インターフェースをコマンドクラス・エンジニアリング画面へ、受信データをセンサリストへ
             commandC.CommunicationInterfaceC = communicationInterfaceC;
             DebugFormControlC.CommunicationInterfaceC = communicationInterfaceC;
-            commandC.receiveCommandEvent += new CommandClass.CommandReceiveEventHandler(DebugFormControlC.cc_receiveCommandEvent);
             commandC.dataReceiveEvent += new CommandClass.DataReceiveEventHundler(sensorListC.setTempData);
             commandC.samplingCountReceiveCommandEvent += new CommandClass.CommandReceiveEventHandler(SetSamplingF.exyMessage);
 
