@@ -1,0 +1,318 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+using TP_L.Properties;
+using Xunit;
+
+namespace TP_L.Tests
+{
+    /// <summary>
+    /// The main window as Program.Main starts it, against the sensor stand-in at
+    /// TP_L_STANDIN_IP (default 127.0.0.1), registered as sensor 0.
+    /// </summary>
+    [Collection("StandIn")]
+    public class MainWindowTests
+    {
+        readonly StandInFixture standIn;
+
+        public MainWindowTests(StandInFixture standIn)
+        {
+            this.standIn = standIn;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static ToolStripMenuItem Menu(mainForm f, string name)
+        {
+            return Field<ToolStripMenuItem>(f, name);
+        }
+
+        static SensorDataClass Sensor0
+        {
+            get { return (SensorDataClass)SensorListClass.Instance.SensorDataList[0]; }
+        }
+
+        // Saved settings of a LAN start with the stand-in as sensor 0 and the interface dialog
+        // omitted. The sensor list is a singleton, and every test starts a new window in this
+        // process, so it is emptied first.
+        void SaveStandInSensor()
+        {
+            SensorListClass.Instance.SensorDataList.Clear();
+            Settings.Default.isOmittingPreferences = true;
+            Settings.Default.interfaceFlag = 2;
+            Settings.Default.tpuFlag = 0;
+            Settings.Default.alarmSoundFlag = true;
+            Settings.Default.sensorListData = new ArrayList { 1, 0, standIn.Address.ToString(), "Line A", false, 40.0, 0.0, 1, false, 0, false, 2, false, false, 1 };
+            Settings.Default.Save();
+        }
+
+        // Runs the window on its own UI thread as Program.Main does; drive runs once it is shown.
+        static void RunMain(Action<mainForm> drive)
+        {
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                try
+                {
+                    mainForm f = new mainForm();
+                    System.Windows.Forms.Timer start = new System.Windows.Forms.Timer { Interval = 300 };
+                    start.Tick += (s, e) =>
+                    {
+                        start.Stop();
+                        try { drive(f); } catch (Exception ex) { error = ex; }
+                        f.Close();
+                    };
+                    f.Shown += (s, e) => start.Start();
+                    Application.Run(f);
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(60000));
+            if (error != null) throw error;
+        }
+
+        // Acts on a dialog of type T once it is open (the menu handler waits in ShowDialog).
+        static void WhenOpen<T>(Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is T && !(open is mainForm))
+                    {
+                        timer.Stop();
+                        act((T)open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11.so.6")] static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+        [DllImport("libX11.so.6")] static extern int XFlush(IntPtr display);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+        // Key presses through the X server over the target control, as typed keys arrive.
+        static void PressKeys(Control target, params int[] keysyms)
+        {
+            IntPtr d = XOpenDisplay(IntPtr.Zero);
+            System.Drawing.Point p = target.PointToScreen(new System.Drawing.Point(target.Width / 2, target.Height / 2));
+            XTestFakeMotionEvent(d, -1, p.X, p.Y, IntPtr.Zero);
+            foreach (int k in keysyms) XTestFakeKeyEvent(d, XKeysymToKeycode(d, (IntPtr)k), true, IntPtr.Zero);
+            for (int i = keysyms.Length - 1; i >= 0; i--) XTestFakeKeyEvent(d, XKeysymToKeycode(d, (IntPtr)keysyms[i]), false, IntPtr.Zero);
+            XFlush(d);
+            XCloseDisplay(d);
+        }
+
+        [Fact]
+        public void StartsWithTheSavedSensorWhenPreferencesAreOmitted()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                Assert.Same(LanClass.Instance, CommandClass.Instance.CommunicationInterfaceC);
+                Assert.Equal(1, Field<TabControl>(f, "sensorTabControl").TabCount);
+                Assert.Equal("Line A\r\nIP:" + standIn.Address, Field<TextBox>(f, "messageTextBox").Text);
+                Assert.True(Menu(f, "beepMenuItem").Checked && Sensor0.BeepFlag);
+                Assert.False(Menu(f, "engineeringMenuItem").Available);
+                TextBox clock = Field<TextBox>(f, "timeTextBox");
+                Until(() => clock.Text != "");
+                Assert.NotEqual("", clock.Text);
+            });
+        }
+
+        [Fact]
+        public void CancellingTheInterfaceDialogClosesWithoutSaving()
+        {
+            SaveStandInSensor();
+            Settings.Default.isOmittingPreferences = false;
+            Settings.Default.Save();
+            mainForm f = null;
+            Thread ui = new Thread(() =>
+            {
+                WhenOpen<SetInterfaceForm>(d => d.Close());
+                f = new mainForm();
+                Application.Run(f);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(20000));
+            Assert.True(f.IsDisposed);
+            Settings.Default.Reload();
+            // Closing after a start would have written the (unchecked) alarm sound menu.
+            Assert.True(Settings.Default.alarmSoundFlag);
+        }
+
+        [Fact]
+        public void RangeAndMarkerMenusActOnEverySensor()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                Menu(f, "autoMenuItem").PerformClick();
+                Assert.True(Sensor0.AutoRangeFlag && !Menu(f, "manualMenuItem").Checked);
+                Menu(f, "manualMenuItem").PerformClick();
+                Assert.False(Sensor0.AutoRangeFlag);
+                Menu(f, "maxMenuItem").PerformClick();
+                Menu(f, "minMenuItem").PerformClick();
+                Assert.True(Sensor0.MaxFlag && Sensor0.MinFlag && Menu(f, "maxMenuItem").Checked);
+            });
+        }
+
+        [Fact]
+        public void ImageProcessDialogSetsTheSelectedSensor()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                WhenOpen<ImageProcessForm>(d =>
+                {
+                    Field<CheckBox>(d, "movingAverageCheckBox").Checked = true;
+                    Field<NumericUpDown>(d, "averageCountUpDown").Value = 5;
+                    Field<CheckBox>(d, "medianCheckBox").Checked = true;
+                    Field<CheckBox>(d, "leftRightCheckBox").Checked = true;
+                    Field<Button>(d, "setButton").PerformClick();
+                    d.Close();
+                });
+                Menu(f, "imageProcessMenuItem").PerformClick();
+                Assert.True(Sensor0.FrameAveFlag && Sensor0.MedianFlag && !Sensor0.SmoothFlag);
+                Assert.Equal(5, Sensor0.AverageCount);
+                Assert.Equal(2, Sensor0.RotNo);
+            });
+        }
+
+        [Fact]
+        public void FrameDataEnableStreamsAndTheThermistorValuesShow()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                TextBox box = Field<TextBox>(f, "messageTextBox");
+                Menu(f, "thermistorDataMenuItem").PerformClick();
+                Menu(f, "frameDataEnableMenuItem").PerformClick();
+                Until(() => box.Lines.Length == 3);
+                Menu(f, "frameDataEnableMenuItem").PerformClick();
+                Assert.Matches(@"^-?\d+[.,]\d / -?\d+[.,]\d / -?\d+[.,]\d$", box.Lines[2]);
+            });
+        }
+
+        [Fact]
+        public void AlarmSamplingCountIsWrittenAndReadBack()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                decimal readBack = 0;
+                WhenOpen<SetSamplingCountForm>(d =>
+                {
+                    NumericUpDown count = Field<NumericUpDown>(d, "samplingCountUpDown");
+                    count.Value = 3;
+                    d.countSetButton.PerformClick();
+                    Until(() => d.countSetButton.Enabled);
+                    count.Value = 1;
+                    Field<Button>(d, "checkButton").PerformClick();
+                    Until(() => count.Value == 3);
+                    readBack = count.Value;
+                    d.Close();
+                });
+                Menu(f, "AlarmSamplingSetMenuItem").PerformClick();
+                Assert.Equal(3, readBack);
+            });
+        }
+
+        [Fact]
+        public void OmitPreferencesMenuIsSaved()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                Assert.True(Menu(f, "OmitPreferencesFormToolStripMenuItem").Checked);
+                Menu(f, "OmitPreferencesFormToolStripMenuItem").PerformClick();
+                Settings.Default.Reload();
+                Assert.False(Settings.Default.isOmittingPreferences);
+            });
+        }
+
+        [Fact]
+        public void VersionShowsTheProductAndVersion()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                string shown = null;
+                // Mono's message box draws its text itself and keeps it in msgbox_text.
+                WhenOpen<Form>(d => { shown = d.Text + "|" + Field<string>(d, "msgbox_text"); d.Close(); });
+                Menu(f, "versionMenuItem").PerformClick();
+                Assert.Equal(StringClass.VERSIONMENU + "|" + StringClass.FORMNAME + "\r\nVersion " + StringClass.VERSION, shown);
+            });
+        }
+
+        [Fact]
+        public void CtrlF1ShowsTheEngineeringMenusWhileATabHasFocus()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                TabControl tabs = Field<TabControl>(f, "sensorTabControl");
+                tabs.Focus();
+                PressKeys(tabs, 0xffe3, 0xffbe);   // Control_L + F1
+                Until(() => Menu(f, "engineeringMenuItem").Available);
+                Assert.True(Menu(f, "AlarmSamplingSetMenuItem").Available);
+            });
+        }
+
+        [Fact]
+        public void CorrectionMenusOpenTheScreeningAndAlarmSettingsInTheRestrictedMenus()
+        {
+            SaveStandInSensor();
+            Settings.Default.tpuFlag = 2;
+            Settings.Default.Save();
+            RunMain(f =>
+            {
+                Assert.False(Menu(f, "alarmSetMenuItem").Available);
+                bool screening = false, alarm = false;
+                WhenOpen<ScreeningSetForm>(d => { screening = true; d.Close(); });
+                Menu(f, "AutoCorrectToolStripMenuItem").PerformClick();
+                WhenOpen<AlarmSetForm>(d => { alarm = true; d.Close(); });
+                Menu(f, "ManualCorrectToolStripMenuItem").PerformClick();
+                Assert.True(screening && alarm);
+            });
+        }
+
+        [Fact]
+        public void HelpFilesOfEveryLanguageShipNextToTheProgram()
+        {
+            string dir = Path.GetDirectoryName(new Uri(typeof(mainForm).Assembly.CodeBase).LocalPath);
+            for (int lang = 0; lang <= 6; lang++)
+            {
+                StringClass.setStringClass(lang);
+                Assert.True(File.Exists(Path.Combine(dir, StringClass.USBHELPPDF)), StringClass.USBHELPPDF);
+                Assert.True(File.Exists(Path.Combine(dir, StringClass.LANHELPPDF)), StringClass.LANHELPPDF);
+            }
+            StringClass.setStringClass(1);
+        }
+    }
+}
