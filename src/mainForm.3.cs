@@ -127,8 +127,8 @@ namespace TP_L
         }
 
         /// <summary>
-        /// Copies the menu checks that act on every sensor to each sensor in the list; run at
-        /// start-up and after the sensors are registered again.
+        /// Copies the menu checks that act on every sensor, and the save methods, to each sensor
+        /// in the list; run at start-up and after the sensors are registered again.
         /// </summary>
         private void sensorMenuStateSet()
         {
@@ -139,7 +139,13 @@ namespace TP_L
                 workSensorDataC.ExMaxFlag = ExMaxMenuItem.Checked;
                 workSensorDataC.ExMinFlag = ExMinMenuItem.Checked;
                 workSensorDataC.SensorAlarmAreaDrawFlag = SensorAlarmAreaDrowMenuItem.Checked;
-                workSensorDataC.ThermistorFlag = thermistorDataMenuItem.Checked;
+                workSensorDataC.ThermistorFlag = thermistorDataMenuItem.Checked || saveThermistorFlag;
+                workSensorDataC.alarmSaveDel = this.sensorDataSave;
+                workSensorDataC.FrameSvaeDel = this.sensorDataSave;
+                workSensorDataC.scDataSave = this.scDataSaveMethod;
+                workSensorDataC.alDataSave = this.alDataSaveMethod;
+                workSensorDataC.scRuisekiSave = this.scRuisekiSaveMethod;
+                workSensorDataC.alRuisekiDataSave = this.alRuisekiDataSaveMethod;
             }
         }
         #endregion
@@ -234,19 +240,21 @@ namespace TP_L
         private void thermistorDataMenuItem_Click(object sender, EventArgs e)
         {
             thermistorDataMenuItem.Checked = !thermistorDataMenuItem.Checked;
-            for (int i = 0; i < sensorListC.SensorDataList.Count; i++)
-            {
-                ((SensorDataClass)(sensorListC.SensorDataList[i])).ThermistorFlag = thermistorDataMenuItem.Checked;
-            }
+            sensorMenuStateSet();
         }
 
         /// <summary>
         /// Raised on a worker thread by each frame of a sensor whose ThermistorFlag is set. The
-        /// selected sensor's thermistor values are shown under its name and IP.
+        /// selected sensor's thermistor values are shown under its name and IP, and saved while
+        /// saveThermistorFlag is set.
         /// </summary>
         private void mainForm_thermistorTextEvent(object sender, EventArgs e)
         {
             SensorDataClass workSensorDataC = (SensorDataClass)sender;
+            if (saveThermistorFlag)
+            {
+                thermistorSave(workSensorDataC);
+            }
             MethodInvoker mi = delegate
             {
                 if (sensorTabControl.SelectedTab == workSensorDataC.SensorTabPage)

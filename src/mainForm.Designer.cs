@@ -110,11 +110,14 @@ namespace TP_L
             // 
             this.saveStartMenuItem.Name = "saveStartMenuItem";
             this.saveStartMenuItem.Text = "記録開始";
+            this.saveStartMenuItem.Click += new System.EventHandler(this.saveStartMenuItem_Click);
             // 
             // saveStopMenuItem
             // 
             this.saveStopMenuItem.Name = "saveStopMenuItem";
+            this.saveStopMenuItem.Enabled = false;
             this.saveStopMenuItem.Text = "記録停止";
+            this.saveStopMenuItem.Click += new System.EventHandler(this.saveStopMenuItem_Click);
             // 
             // saveSetMenuItem
             // 
@@ -127,6 +130,7 @@ namespace TP_L
             this.saveThermistorMenuItem.Name = "saveThermistorMenuItem";
             this.saveThermistorMenuItem.Text = "サーミスタ保存";
             this.saveThermistorMenuItem.Visible = false;
+            this.saveThermistorMenuItem.Click += new System.EventHandler(this.saveThermistorMenuItem_Click);
             // 
             // cameraSetMenuItem
             // 

@@ -24,12 +24,12 @@ namespace TP_L.Tests
             this.standIn = standIn;
         }
 
-        static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
 
-        static ToolStripMenuItem Menu(mainForm f, string name)
+        internal static ToolStripMenuItem Menu(mainForm f, string name)
         {
             return Field<ToolStripMenuItem>(f, name);
         }
@@ -54,7 +54,7 @@ namespace TP_L.Tests
         }
 
         // Runs the window on its own UI thread as Program.Main does; drive runs once it is shown.
-        static void RunMain(Action<mainForm> drive)
+        internal static void RunMain(Action<mainForm> drive)
         {
             Exception error = null;
             Thread ui = new Thread(() =>
@@ -81,7 +81,7 @@ namespace TP_L.Tests
         }
 
         // Acts on a dialog of type T once it is open (the menu handler waits in ShowDialog).
-        static void WhenOpen<T>(Action<T> act) where T : Form
+        internal static void WhenOpen<T>(Action<T> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -99,7 +99,7 @@ namespace TP_L.Tests
             timer.Start();
         }
 
-        static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             for (int i = 0; i < 50 && !done(); i++)
             {
