@@ -101,7 +101,7 @@ namespace TP_L
     /// to SendIPAddress (read at send time) through CommunicationInterfaceC. Replies come back as
     /// events: image lines as DataOutputEventArgs, setting replies as "text[,value]".
     /// </summary>
-    public partial class CommandClass
+    public class CommandClass
     {
         #region 定数
         public const byte HEADER1 = 0x7F;
@@ -812,15 +812,114 @@ namespace TP_L
             setButtonEnable(code);
         }
 
-        /// <summary>
-        /// 設定画面のボタンを有効に戻す (CommandClass.2.cs, with the Work…F forms)
-        /// </summary>
-        partial void setButtonEnable(byte code);
+        EmissivitySetForm workEmiSetF;
+        OffsetForm workOffsetF;
+        SelfResetControl workSelfResetF;
+        SetSamplingCountForm workSamplingCountF;
+        AlarmSetForm workAlarmSetF;
+        ScreeningSetForm workScreeningsetF;
+
+        /// <summary>放射率設定画面 (serial replies)</summary>
+        public EmissivitySetForm WorkEmiSetF
+        {
+            get { return workEmiSetF; }
+            set { workEmiSetF = value; }
+        }
+
+        /// <summary>オフセット設定画面</summary>
+        public OffsetForm WorkOffsetF
+        {
+            get { return workOffsetF; }
+            set { workOffsetF = value; }
+        }
+
+        /// <summary>セルフリセットパラメータ設定画面</summary>
+        public SelfResetControl WorkSelfResetF
+        {
+            get { return workSelfResetF; }
+            set { workSelfResetF = value; }
+        }
+
+        /// <summary>警報判定回数設定画面</summary>
+        public SetSamplingCountForm WorkSamplingCountF
+        {
+            get { return workSamplingCountF; }
+            set { workSamplingCountF = value; }
+        }
+
+        /// <summary>警報設定画面 (alarm settings, and the stored-image fetch it starts)</summary>
+        public AlarmSetForm WorkAlarmSetF
+        {
+            get { return workAlarmSetF; }
+            set { workAlarmSetF = value; }
+        }
+
+        /// <summary>スクリーニング設定画面</summary>
+        public ScreeningSetForm WorkScreeningsetF
+        {
+            get { return workScreeningsetF; }
+            set { workScreeningsetF = value; }
+        }
 
         /// <summary>
-        /// セルフリセット設定画面に確認結果を表示する (CommandClass.2.cs)
+        /// 設定画面のボタンを有効に戻す (the forms hide their close box while the button is
+        /// disabled, and mainForm holds back the WDT command meanwhile)
         /// </summary>
-        partial void setSelfResetControl(bool selfResetOn);
+        private void setButtonEnable(byte code)
+        {
+            switch (code)
+            {
+                case EXYCOMMAND:
+                    if (workEmiSetF != null)
+                    {
+                        workEmiSetF.setButtonBool(true);
+                    }
+                    break;
+                case OFFSETCOMMAND:
+                    if (workOffsetF != null)
+                    {
+                        workOffsetF.setButtonBool(true);
+                    }
+                    break;
+                case SAMPLINGCOUNTCOMMAND:
+                    if (workSamplingCountF != null)
+                    {
+                        workSamplingCountF.setButtonBool(true);
+                    }
+                    break;
+                case SELFRESETCOMMAND:
+                    if (workSelfResetF != null)
+                    {
+                        workSelfResetF.setButtonBool(true);
+                    }
+                    break;
+                case ALARMCOMMAND:
+                case ALARMEXTENSIONCOMMAND:
+                case CAPTUREVDATACOMMAND:
+                    if (workAlarmSetF != null)
+                    {
+                        workAlarmSetF.setButtunBool(true);
+                    }
+                    break;
+                case SCREENINGCOMMAND:
+                    if (workScreeningsetF != null)
+                    {
+                        workScreeningsetF.setButtonBool(true);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// セルフリセット設定画面に確認結果を表示する
+        /// </summary>
+        private void setSelfResetControl(bool selfResetOn)
+        {
+            if (workSelfResetF != null)
+            {
+                workSelfResetF.setControl(selfResetOn);
+            }
+        }
 
         /// <summary>
         /// 受信データ解析 (CommunicationInterfaceC.receiveEvent)
