@@ -369,7 +369,7 @@ namespace TP_L
         /// <summary>
         /// °C → the unit shown (StringClass.selectedTemperatureScale)
         /// </summary>
-        private static decimal toScale(double celsius)
+        internal static decimal toScale(double celsius)
         {
             switch (StringClass.selectedTemperatureScale)
             {
@@ -385,7 +385,7 @@ namespace TP_L
         /// <summary>
         /// the unit shown → °C
         /// </summary>
-        private static double toCelsius(decimal value)
+        internal static double toCelsius(decimal value)
         {
             switch (StringClass.selectedTemperatureScale)
             {

@@ -179,7 +179,7 @@ namespace TP_L
             CommandClass command = CommandClass.Instance;
             command.SendIPAddress = sensorDataC.SensorIP;
             command.setGetScreeningParameterCommand(setGet, (byte)sensorDataC.SensorNo, (byte)averageUpDown.Value,
-                toCelsius(warningUpDown.Value), toCelsius(standardUpDown.Value), algorithm, (byte)frequencyUpDown.Value);
+                AlarmSetForm.toCelsius(warningUpDown.Value), AlarmSetForm.toCelsius(standardUpDown.Value), algorithm, (byte)frequencyUpDown.Value);
             command.ScreeningParameterSendMethod();
         }
 
@@ -232,8 +232,8 @@ namespace TP_L
                 if (dataSplitColumn.Length == 6)
                 {
                     averageUpDown.Value = Convert.ToDecimal(dataSplitColumn[1]);
-                    warningUpDown.Value = toScale(double.Parse(dataSplitColumn[2], CultureInfo.InvariantCulture));
-                    standardUpDown.Value = toScale(double.Parse(dataSplitColumn[3], CultureInfo.InvariantCulture));
+                    warningUpDown.Value = AlarmSetForm.toScale(double.Parse(dataSplitColumn[2], CultureInfo.InvariantCulture));
+                    standardUpDown.Value = AlarmSetForm.toScale(double.Parse(dataSplitColumn[3], CultureInfo.InvariantCulture));
                     switch (dataSplitColumn[4])
                     {
                         case "1":
@@ -255,38 +255,6 @@ namespace TP_L
                 }
             };
             ControlUtilClass.SafelyOperated(this, threadLogic);
-        }
-
-        /// <summary>
-        /// °C → the unit shown (StringClass.selectedTemperatureScale)
-        /// </summary>
-        private static decimal toScale(double celsius)
-        {
-            switch (StringClass.selectedTemperatureScale)
-            {
-                case 1: //華氏
-                    return (decimal)Math.Round(celsius * 1.8 + 32, 1);
-                case 2: //ケルビン
-                    return (decimal)Math.Round(celsius + 273.15, 1);
-                default: //摂氏
-                    return (decimal)celsius;
-            }
-        }
-
-        /// <summary>
-        /// the unit shown → °C
-        /// </summary>
-        private static double toCelsius(decimal value)
-        {
-            switch (StringClass.selectedTemperatureScale)
-            {
-                case 1: //華氏
-                    return ((double)value - 32) / 1.8;
-                case 2: //ケルビン
-                    return (double)value - 273.15;
-                default: //摂氏
-                    return (double)value;
-            }
         }
     }
 }
