@@ -203,14 +203,14 @@ namespace TP_L {
          * 画像表示PictureBox横幅取得メソッド.
          */
         public int getPictureBoxWidth() {
-            return thermoImageBox.Width;
+            return thermoImageBox.ClientSize.Width;
         }
 
         /**
          * 画像表示PictureBox縦幅取得メソッド.
          */
         public int getPictureBoxHeight() {
-            return thermoImageBox.Height;
+            return thermoImageBox.ClientSize.Height;
         }
 
         /**

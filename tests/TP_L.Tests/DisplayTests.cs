@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TP_L.Properties;
@@ -150,6 +151,14 @@ namespace TP_L.Tests
             }
         }
 
+        // The user clicks the image at the corner of pixel (x, y), where the cursor's cross goes.
+        static void click(Control view, int x, int y)
+        {
+            PictureBox box = Find<PictureBox>(view, "thermoImageBox");
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * box.ClientSize.Width / 48, y * box.ClientSize.Height / 47, 0) });
+        }
+
         [Fact]
         public void ClickOnTheImageShowsThatPixelsTemperature()
         {
@@ -157,10 +166,7 @@ namespace TP_L.Tests
             {
                 SensorDataClass s = v[0];
                 v.Feed(s, hot);
-                ImageControlInterface control = s.SensorControl;
-                control.MouseX = 10 * control.getPictureBoxWidth() / 48;
-                control.MouseY = 20 * control.getPictureBoxHeight() / 47;
-                s.pictureBoxClickMethod(control, EventArgs.Empty);
+                click(s.SensorControl.getForm(), 10, 20);
                 Assert.Equal(new[] { "X:10", "Y:20", "100.0" + StringClass.RANGEUNIT }, new[] { "xBox", "yBox", "tempBox" }.Select(b => find<TextBox>(s, b).Text));
                 // The cross at (80, 160) reaches over the pixel beside it.
                 Assert.Equal(White, pixel(s, 90, 160));
@@ -209,6 +215,8 @@ namespace TP_L.Tests
                 v.Feed(s, hot);
                 Assert.Equal(White, pixel(tile, 84, 164));
                 Assert.Equal("X:0,Y:0 25.0" + StringClass.RANGEUNIT, Find<TextBox>(tile, "messageTextBox").Text);
+                click(tile, 40, 40);
+                Assert.StartsWith("X:40,Y:40 ", Find<TextBox>(tile, "messageTextBox").Text);
                 NumericUpDown tileMax = Find<NumericUpDown>(tile, "maxRange");
                 tileMax.Value = 60;
                 Assert.Equal(60, s.RangeMax);
