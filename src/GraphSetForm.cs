@@ -103,6 +103,8 @@ namespace TP_L {
             if (sensorList.Count != 0) {
                 sensorComboBox.SelectedIndex = 0;
             }
+            // A graph needs a sensor.
+            areaSetButton.Enabled = (sensorList.Count != 0);
             colorComboBox.Items.Clear();
             colorComboBox.Items.AddRange(GRAPHCOLORS);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -55,16 +56,23 @@ namespace TP_L.Tests
             return form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripMenuItem>()).Single(i => i.Name == name);
         }
 
-        /// <summary>Clicks a menu item of the window and does in the dialog it opens what the user would.</summary>
+        static int messages;
+
+        /// <summary>
+        /// Clicks a menu item of the window and does in the dialog it opens what the user would;
+        /// message boxes are closed and counted, and all is closed after 10 s.
+        /// </summary>
         static void inDialog(Form window, string menuItem, Action<Form> userAction)
         {
             Exception failure = null;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            Form dialog = null;
+            Stopwatch watch = Stopwatch.StartNew();
+            messages = 0;
+            Timer user = new Timer { Interval = 50, Enabled = true };
+            user.Tick += delegate
             {
-                timer.Stop();
-                Form dialog = Application.OpenForms.Cast<Form>().Single(f => f.Modal);
+                user.Stop();
+                dialog = Application.OpenForms.Cast<Form>().Single(f => f.Modal);
                 try
                 {
                     userAction(dialog);
@@ -75,9 +83,20 @@ namespace TP_L.Tests
                     dialog.Close();
                 }
             };
-            timer.Start();
+            Timer closer = new Timer { Interval = 50, Enabled = true };
+            closer.Tick += delegate
+            {
+                bool late = watch.ElapsedMilliseconds > 10000;
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && (late || (dialog != null && f != dialog))).ToArray())
+                {
+                    box.Close();
+                    messages++;
+                    failure = failure ?? (late ? new TimeoutException(menuItem) : null);
+                }
+            };
             menu(window, menuItem).PerformClick();
-            timer.Dispose();
+            user.Dispose();
+            closer.Dispose();
             if (failure != null)
             {
                 throw failure;
@@ -274,6 +293,15 @@ namespace TP_L.Tests
             using (SensorView v = start(0))
             {
                 GraphImageForm w = show(v);
+                // No sensor, nothing to add a graph to.
+                g.SensorList = new ArrayList();
+                inDialog(w, "graphSetMenuItem", f =>
+                {
+                    click(f, "areaSetButton");
+                    click(f, "graphCancelButton");
+                });
+                Assert.Empty(g.GraphList);
+                g.SensorList = SensorListClass.Instance.SensorDataList;
                 inDialog(w, "graphSetMenuItem", f =>
                 {
                     // Nothing to take an area delta against yet.
@@ -294,19 +322,8 @@ namespace TP_L.Tests
                     {
                         click(f, "areaSetButton");
                     }
-                    bool refused = false;
-                    Timer closer = new Timer { Interval = 50, Enabled = true };
-                    closer.Tick += delegate
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m != f).ToArray())
-                        {
-                            box.Close();
-                            refused = true;
-                        }
-                    };
                     click(f, "areaSetButton");
-                    closer.Dispose();
-                    Assert.True(refused);
+                    Assert.Equal(1, messages);
                     set(f, "intervalUpDown", 2);
                     click(f, "graphSetButton");
                 });
