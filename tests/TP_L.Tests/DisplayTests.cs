@@ -315,6 +315,13 @@ namespace TP_L.Tests
         readonly int[] savedSettings = { Settings.Default.softUnit, Settings.Default.softDecimal, Settings.Default.tpuFlag };
         int frames;
 
+        static SensorView()
+        {
+            // Under Mono without a sound device every new SensorDataClass (its alarm sound played
+            // and stopped) keeps a pool thread; frames must not wait for the pool to grow.
+            ThreadPool.SetMinThreads(64, 64);
+        }
+
         public SensorView(params int[] sensorNos)
         {
             StringClass.setStringClass(0);

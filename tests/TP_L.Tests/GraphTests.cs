@@ -236,7 +236,7 @@ namespace TP_L.Tests
                 g.SaveFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "tp_l_" + Guid.NewGuid().ToString("N"))).FullName;
             }
             string[] files = Directory.GetFiles(g.SaveFolder, pattern);
-            return files.Length == 1 ? File.ReadAllLines(files[0], Encoding.Default) : new[] { "" };
+            return files.Length == 1 ? File.ReadAllLines(files[0], Encoding.Default).DefaultIfEmpty("").ToArray() : new[] { "" };
         }
 
         [Fact]
