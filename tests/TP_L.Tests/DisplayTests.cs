@@ -29,15 +29,23 @@ namespace TP_L.Tests
             return x == 10 && y == 20 ? 100 : (x == 30 && y == 10 ? 5 : 25);
         }
 
-        static T find<T>(SensorDataClass s, string name) where T : Control
+        // A control of the sensor's tab (or of a tile).
+        static T find<T>(object view, string name) where T : Control
         {
-            return Find<T>(s.SensorControl.getForm(), name);
+            return Find<T>(view as Control ?? ((SensorDataClass)view).SensorControl.getForm(), name);
         }
 
         static int pixel(object view, int x, int y)
         {
-            Control control = view as Control ?? ((SensorDataClass)view).SensorControl.getForm();
-            return ((Bitmap)Find<PictureBox>(control, "thermoImageBox").Image).GetPixel(x, y).ToArgb();
+            return ((Bitmap)find<PictureBox>(view, "thermoImageBox").Image).GetPixel(x, y).ToArgb();
+        }
+
+        // The user clicks the image at the corner of pixel (x, y), where the cursor's cross goes.
+        static void click(object view, int x, int y)
+        {
+            PictureBox box = find<PictureBox>(view, "thermoImageBox");
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * box.ClientSize.Width / 48, y * box.ClientSize.Height / 47, 0) });
         }
 
         [Fact]
@@ -45,15 +53,21 @@ namespace TP_L.Tests
         {
             using (SensorView v = new SensorView(0))
             {
-                SensorDataClass s = v[0];
-                Assert.Equal(StringClass.CAMERABUTTON_RUN, find<Button>(s, "controlButton").Text);
-                v.Feed(s, hot);
-                Assert.Equal(new Size(384, 376), find<PictureBox>(s, "thermoImageBox").Image.Size);
+                // Frames over the serial line leave Run to the user, over LAN they switch it on.
+                CommandClass.Instance.SerialFlag = true;
+                v.Feed(v[0], hot);
+                Assert.Equal(StringClass.CAMERABUTTON_RUN, find<Button>(v[0], "controlButton").Text);
+                CommandClass.Instance.SerialFlag = false;
+                v.Feed(v[0], hot);
+                Assert.Equal(StringClass.CAMERABUTTON_STOP, find<Button>(v[0], "controlButton").Text);
+                Assert.Equal(new Size(384, 376), find<PictureBox>(v[0], "thermoImageBox").Image.Size);
                 // Gray over 0..40: 25.0 is index 160, 100.0 is above the top.
-                Assert.Equal(new[] { Gray160, White }, new[] { pixel(s, 44, 44), pixel(s, 84, 164) });
-                Assert.Equal("25.0" + StringClass.RANGEUNIT, find<TextBox>(s, "tempBox").Text);
-                // Frames over LAN switch Run on.
-                Assert.Equal(StringClass.CAMERABUTTON_STOP, find<Button>(s, "controlButton").Text);
+                Assert.Equal(new[] { Gray160, White }, new[] { pixel(v[0], 44, 44), pixel(v[0], 84, 164) });
+                Assert.Equal("25.0" + StringClass.RANGEUNIT, find<TextBox>(v[0], "tempBox").Text);
+                // Once the user stops, frames do not switch it on again.
+                find<Button>(v[0], "controlButton").PerformClick();
+                v.Feed(v[0], hot);
+                Assert.Equal(StringClass.CAMERABUTTON_RUN, find<Button>(v[0], "controlButton").Text);
             }
         }
 
@@ -62,18 +76,17 @@ namespace TP_L.Tests
         {
             using (SensorView v = new SensorView(0))
             {
-                SensorDataClass s = v[0];
-                v.Feed(s, hot);
-                find<Button>(s, "colorButton").PerformClick();
-                Assert.Equal(1, s.ColorNo);
-                Assert.Same(ColorClass.IronBitmap, find<Button>(s, "colorButton").BackgroundImage);
-                // Index 160 is row 95 of the bar (hot at the top).
-                Assert.Equal(ColorClass.IronBitmap.GetPixel(0, 95).ToArgb(), pixel(s, 44, 44));
+                v.Feed(v[0], hot);
+                find<Button>(v[0], "colorButton").PerformClick();
+                Assert.Equal(1, v[0].ColorNo);
+                Assert.Same(ColorClass.IronBitmap, find<Button>(v[0], "colorButton").BackgroundImage);
+                // Index 160 is row 95 of the bar, hot at the top.
+                Assert.Equal(ColorClass.IronBitmap.GetPixel(0, 95).ToArgb(), pixel(v[0], 44, 44));
             }
         }
 
         [Fact]
-        public void RangeIsSetByHandWithinTheLimitsOrFollowsTheFrame()
+        public void RangeIsSetByHandWithinTheUnitsLimitsOrFollowsTheFrame()
         {
             using (SensorView v = new SensorView(0))
             {
@@ -90,20 +103,11 @@ namespace TP_L.Tests
                 // A flat scene gives an empty range, which still draws.
                 v.Feed(s, (x, y) => 25);
                 Assert.Equal(new[] { 25.0, 25.0 }, new[] { s.RangeMax, s.RangeMin });
-            }
-        }
-
-        [Fact]
-        public void FahrenheitFramesAreConvertedAndLimitedTo572()
-        {
-            using (SensorView v = new SensorView())
-            {
-                Settings.Default.softUnit = 1;
-                SensorDataClass s = v.Entry(0)[0];
+                // In °F the frame is converted and the limit is 572.
+                s.AutoRangeFlag = false;
+                s.CurrentTempScaleType = 1;
                 v.Feed(s, hot);
                 Assert.StartsWith("77.0", find<TextBox>(s, "tempBox").Text);
-                s.RangeMax = 500;
-                Assert.Equal(500, s.RangeMax);
                 s.RangeMax = 600;
                 Assert.Equal(572, s.RangeMax);
             }
@@ -114,13 +118,12 @@ namespace TP_L.Tests
         {
             using (SensorView v = new SensorView(0))
             {
-                SensorDataClass s = v[0];
-                v.Feed(s, hot);
-                Assert.Equal(Gray160, pixel(s, 76, 166));
-                s.MaxFlag = s.MinFlag = true;
-                v.Feed(s, hot);
+                v.Feed(v[0], hot);
+                Assert.Equal(Gray160, pixel(v[0], 76, 166));
+                v[0].MaxFlag = v[0].MinFlag = true;
+                v.Feed(v[0], hot);
                 // ▲ below (10, 20)·8 and ▼ above (30, 10)·8, over the 25.0 pixels beside them.
-                Assert.Equal(new[] { White, White }, new[] { pixel(s, 76, 166), pixel(s, 236, 74) });
+                Assert.Equal(new[] { White, White }, new[] { pixel(v[0], 76, 166), pixel(v[0], 236, 74) });
             }
         }
 
@@ -144,19 +147,8 @@ namespace TP_L.Tests
                 }
                 v.Feed(s, hot);
                 Assert.Equal(expected, s.SensorTemp[x, 20], 2);
-                if (s.MedianFlag)
-                {
-                    Assert.Equal(25.0, s.SensorTemp[30, 10]);
-                }
+                Assert.True(!s.MedianFlag || s.SensorTemp[30, 10] == 25);
             }
-        }
-
-        // The user clicks the image at the corner of pixel (x, y), where the cursor's cross goes.
-        static void click(Control view, int x, int y)
-        {
-            PictureBox box = Find<PictureBox>(view, "thermoImageBox");
-            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box,
-                new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * box.ClientSize.Width / 48, y * box.ClientSize.Height / 47, 0) });
         }
 
         [Fact]
@@ -164,31 +156,11 @@ namespace TP_L.Tests
         {
             using (SensorView v = new SensorView(0))
             {
-                SensorDataClass s = v[0];
-                v.Feed(s, hot);
-                click(s.SensorControl.getForm(), 10, 20);
-                Assert.Equal(new[] { "X:10", "Y:20", "100.0" + StringClass.RANGEUNIT }, new[] { "xBox", "yBox", "tempBox" }.Select(b => find<TextBox>(s, b).Text));
+                v.Feed(v[0], hot);
+                click(v[0], 10, 20);
+                Assert.Equal(new[] { "X:10", "Y:20", "100.0" + StringClass.RANGEUNIT }, new[] { "xBox", "yBox", "tempBox" }.Select(b => find<TextBox>(v[0], b).Text));
                 // The cross at (80, 160) reaches over the pixel beside it.
-                Assert.Equal(White, pixel(s, 90, 160));
-            }
-        }
-
-        [Fact]
-        public void FramesSwitchRunOnOverLanOnlyAndNotAfterTheUserStops()
-        {
-            using (SensorView v = new SensorView(0))
-            {
-                SensorDataClass s = v[0];
-                CommandClass.Instance.SerialFlag = true;
-                v.Feed(s, hot);
-                Assert.False(s.RunButtonFlag);
-                CommandClass.Instance.SerialFlag = false;
-                v.Feed(s, hot);
-                Assert.True(s.RunButtonFlag);
-                find<Button>(s, "controlButton").PerformClick();
-                v.Feed(s, hot);
-                Assert.False(s.RunButtonFlag);
-                Assert.Equal(StringClass.CAMERABUTTON_RUN, find<Button>(s, "controlButton").Text);
+                Assert.Equal(White, pixel(v[0], 90, 160));
             }
         }
 
@@ -211,23 +183,21 @@ namespace TP_L.Tests
                     }
                 }
                 SensorDataClass s = v[1];
-                MiniSensorControl tile = (MiniSensorControl)fourControl.Controls[1];
+                Control tile = fourControl.Controls[1];
                 v.Feed(s, hot);
                 Assert.Equal(White, pixel(tile, 84, 164));
-                Assert.Equal("X:0,Y:0 25.0" + StringClass.RANGEUNIT, Find<TextBox>(tile, "messageTextBox").Text);
+                Assert.Equal("X:0,Y:0 25.0" + StringClass.RANGEUNIT, find<TextBox>(tile, "messageTextBox").Text);
                 click(tile, 40, 40);
-                Assert.StartsWith("X:40,Y:40 ", Find<TextBox>(tile, "messageTextBox").Text);
-                NumericUpDown tileMax = Find<NumericUpDown>(tile, "maxRange");
-                tileMax.Value = 60;
+                Assert.StartsWith("X:40,Y:40 ", find<TextBox>(tile, "messageTextBox").Text);
+                find<NumericUpDown>(tile, "maxRange").Value = 60;
                 Assert.Equal(60, s.RangeMax);
-                tileMax.Value = 400;
-                Assert.Equal(new[] { 300.0, 300.0 }, new[] { s.RangeMax, (double)tileMax.Value });
-                Find<Button>(tile, "colorButton").PerformClick();
+                find<NumericUpDown>(tile, "maxRange").Value = 400;
+                Assert.Equal(new[] { 300.0, 300.0 }, new[] { s.RangeMax, (double)find<NumericUpDown>(tile, "maxRange").Value });
+                find<Button>(tile, "colorButton").PerformClick();
                 Assert.Equal(1, s.ColorNo);
-                Assert.Same(ColorClass.IronBitmap, Find<Button>(tile, "colorButton").BackgroundImage);
-                Find<Button>(tile, "controlButton").PerformClick();
-                Assert.False(s.RunButtonFlag);
-                Assert.Equal(StringClass.CAMERABUTTON_RUN, Find<Button>(tile, "controlButton").Text);
+                Assert.Same(ColorClass.IronBitmap, find<Button>(tile, "colorButton").BackgroundImage);
+                find<Button>(tile, "controlButton").PerformClick();
+                Assert.Equal(StringClass.CAMERABUTTON_RUN, find<Button>(tile, "controlButton").Text);
             }
         }
 
@@ -309,16 +279,15 @@ namespace TP_L.Tests
     /// </summary>
     internal sealed class SensorView : IDisposable
     {
-        public readonly Form Form = new Form();
         public readonly TabControl Tabs = new TabControl();
+        readonly Form form = new Form();
         readonly CommunicationInterfaceClass savedInterface = CommandClass.Instance.CommunicationInterfaceC;
-        readonly int[] savedSettings = { Settings.Default.softUnit, Settings.Default.softDecimal, Settings.Default.tpuFlag };
         int frames;
 
         static SensorView()
         {
-            // Under Mono without a sound device every new SensorDataClass (its alarm sound played
-            // and stopped) keeps a pool thread; frames must not wait for the pool to grow.
+            // Under Mono without a sound device each new SensorDataClass (its alarm sound played
+            // and stopped) keeps a pool thread: frames must not wait for the pool to grow.
             ThreadPool.SetMinThreads(64, 64);
         }
 
@@ -330,24 +299,15 @@ namespace TP_L.Tests
             CommandClass.Instance.CommunicationInterfaceC = null;
             SensorListClass.Instance.SensorDataList.Clear();
             GraphControlClass.Instance.GraphList.Clear();
-            Form.SetBounds(0, 0, 800, 560);
+            form.SetBounds(0, 0, 800, 560);
             Tabs.Dock = DockStyle.Fill;
-            Form.Controls.Add(Tabs);
-            Form.Show();
-            if (sensorNos.Length > 0)
-            {
-                Entry(sensorNos);
-            }
-        }
-
-        public SensorView Entry(params int[] sensorNos)
-        {
+            form.Controls.Add(Tabs);
+            form.Show();
             foreach (int no in sensorNos)
             {
                 SensorDataClass s = new SensorDataClass(48, 47, GraphControlClass.Instance.GraphList);
                 s.SensorNo = no;
                 s.RangeMax = 40;
-                s.RangeMin = 0;
                 s.ColorNo = 0;
                 // The frame-save hook runs once a frame is drawn.
                 s.FrameSvaeDel = delegate { Interlocked.Increment(ref frames); };
@@ -356,7 +316,6 @@ namespace TP_L.Tests
             }
             SoftSetupClass.Instance.setClass(Tabs, SensorListClass.Instance, GraphControlClass.Instance, delegate { });
             SoftSetupClass.Instance.entrySensor();
-            return this;
         }
 
         public SensorDataClass this[int index]
@@ -439,13 +398,11 @@ namespace TP_L.Tests
             {
                 s.FrameDataSaveFlag = false;
             }
-            Form.Dispose();
+            form.Dispose();
             SensorListClass.Instance.SensorDataList.Clear();
             g.GraphList.Clear();
             CommandClass.Instance.CommunicationInterfaceC = savedInterface;
-            Settings.Default.softUnit = savedSettings[0];
-            Settings.Default.softDecimal = savedSettings[1];
-            Settings.Default.tpuFlag = savedSettings[2];
+            Settings.Default.softUnit = Settings.Default.softDecimal = Settings.Default.tpuFlag = 0;
         }
     }
 }

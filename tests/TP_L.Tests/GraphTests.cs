@@ -36,7 +36,7 @@ namespace TP_L.Tests
             return v;
         }
 
-        /// <summary>Lists the graphs and shows the graph window; the next frame starts the timer.</summary>
+        // Lists the graphs and shows the graph window; the next frame starts the graph timer.
         static GraphImageForm show(SensorView v, params GraphDataClass[] graphs)
         {
             g.GraphList.AddRange(graphs);
@@ -58,10 +58,8 @@ namespace TP_L.Tests
 
         static int messages;
 
-        /// <summary>
-        /// Clicks a menu item of the window and does in the dialog it opens what the user would;
-        /// message boxes are closed and counted, and all is closed after 10 s.
-        /// </summary>
+        // Clicks a menu item of the window and does in the dialog it opens what the user would;
+        // message boxes are closed and counted, and all is closed after 10 s.
         static void inDialog(Form window, string menuItem, Action<Form> userAction)
         {
             Exception failure = null;
@@ -103,11 +101,6 @@ namespace TP_L.Tests
             }
         }
 
-        static Label newestTime(Form window)
-        {
-            return Find<Label>(window, "timeLabel5");
-        }
-
         [Fact]
         public void SpotAndAreaValuesAreTakenFromEachSensorsFrame()
         {
@@ -139,7 +132,7 @@ namespace TP_L.Tests
                 // The legend comes last in a sample.
                 Pump(() => Find<PictureBox>(w, "nowDataPictureBox").Image != null);
                 Assert.Equal(26.8, graph.GraphData[0], 6);
-                Assert.NotEqual("", newestTime(w).Text);
+                Assert.NotEqual("", Find<Label>(w, "timeLabel5").Text);
                 Assert.Equal(new Size(512, 256), Find<PictureBox>(w, "graphPictureBox").Image.Size);
                 ListViewItem row = w.GraphListView.Items.Cast<ListViewItem>().Single();
                 Assert.Equal(new object[] { true, Color.Red, StringClass.AREAMAX }, new object[] { row.Checked, row.BackColor, row.SubItems[6].Text });
@@ -151,7 +144,7 @@ namespace TP_L.Tests
                 g.Show();
                 w = Application.OpenForms.OfType<GraphImageForm>().Single();
                 Assert.Single(w.GraphListView.Items);
-                Pump(() => newestTime(w).Text != "");
+                Pump(() => Find<Label>(w, "timeLabel5").Text != "");
             }
         }
 
@@ -164,7 +157,7 @@ namespace TP_L.Tests
                 delta.SubSelectFunction = GraphDataClass.SPOT;
                 delta.TimeDeltaData = 1;
                 GraphImageForm w = show(v, delta);
-                Pump(() => newestTime(w).Text != "");
+                Pump(() => Find<Label>(w, "timeLabel5").Text != "");
                 // The first sample fills the history: no change yet.
                 Assert.Equal(0, delta.GraphData[0]);
                 Assert.False(delta.AlarmRunFlag);
@@ -246,7 +239,7 @@ namespace TP_L.Tests
             {
                 saved("*");
                 GraphImageForm w = show(v, areaMax(Color.Red));
-                Pump(() => newestTime(w).Text != "");
+                Pump(() => Find<Label>(w, "timeLabel5").Text != "");
                 // The dialog opens in the save folder with the name graphData.
                 inDialog(w, "graphSaveMenuItem", d => ((Button)d.AcceptButton).PerformClick());
                 string[] lines = saved("graphData.csv");
@@ -356,10 +349,9 @@ namespace TP_L.Tests
                 GraphDataClass delta = new GraphDataClass(1, 2, 3, 4, 5, true, 1.5, false, GraphDataClass.TIMEDELTA, Color.Orange);
                 delta.SubSelectFunction = GraphDataClass.AREAMIN;
                 delta.TimeDeltaData = 7;
+                delta.AreaDeltaData = 1;
                 delta.Visible = false;
-                GraphDataClass area = new GraphDataClass(0, 5, 6, 0, 0, false, 0, true, GraphDataClass.AREADELTA, Color.Red);
-                area.AreaDeltaData = 0;
-                ArrayList list = new ArrayList { delta, area };
+                ArrayList list = new ArrayList { delta, areaMax(Color.Red) };
                 Func<object, string> text = o =>
                 {
                     GraphDataClass d = (GraphDataClass)o;
