@@ -82,21 +82,7 @@ namespace TP_L
             messageTextBox.Text = "";
             alarmSetBar.Value = 0;
             setButtunBool(true);
-            switch (StringClass.selectedTemperatureScale)
-            {
-                case 1: //華氏
-                    alarmValueUpDown.Minimum = (decimal)ConstClass.FAHERNHEIT_MIN;
-                    alarmValueUpDown.Maximum = (decimal)ConstClass.FAHERNHEIT_MAX;
-                    break;
-                case 2: //ケルビン
-                    alarmValueUpDown.Minimum = (decimal)ConstClass.KELVIN_MIN;
-                    alarmValueUpDown.Maximum = (decimal)ConstClass.KELVIN_MAX;
-                    break;
-                default: //摂氏
-                    alarmValueUpDown.Minimum = (decimal)ConstClass.CELSIUS_MIN;
-                    alarmValueUpDown.Maximum = (decimal)ConstClass.CELSIUS_MAX;
-                    break;
-            }
+            setUnitLimits(alarmValueUpDown);
 
             sensorComboBox.Items.Clear();
             for (int i = 0; i < sensorArrayList.Count; i++)
@@ -112,13 +98,42 @@ namespace TP_L
 
         private void sensorComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The icon the sensor's tab shows for its alarm status (the blink frame aside).
-            int imageIndex = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).AlarmStatus;
+            sensorPictureBox.Image = statusImage(alarmImageList, (SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]);
+        }
+
+        /// <summary>
+        /// The icon the sensor's tab shows for its alarm status (the blink frame aside)
+        /// </summary>
+        internal static System.Drawing.Image statusImage(ImageList inImageList, SensorDataClass inSensorDataC)
+        {
+            int imageIndex = inSensorDataC.AlarmStatus;
             if (imageIndex < 0 || imageIndex > 4)
             {
                 imageIndex = 4;
             }
-            sensorPictureBox.Image = alarmImageList.Images[imageIndex];
+            return inImageList.Images[imageIndex];
+        }
+
+        /// <summary>
+        /// The limits of a temperature input in the unit shown (StringClass.selectedTemperatureScale)
+        /// </summary>
+        internal static void setUnitLimits(NumericUpDown inUpDown)
+        {
+            switch (StringClass.selectedTemperatureScale)
+            {
+                case 1: //華氏
+                    inUpDown.Minimum = (decimal)ConstClass.FAHERNHEIT_MIN;
+                    inUpDown.Maximum = (decimal)ConstClass.FAHERNHEIT_MAX;
+                    break;
+                case 2: //ケルビン
+                    inUpDown.Minimum = (decimal)ConstClass.KELVIN_MIN;
+                    inUpDown.Maximum = (decimal)ConstClass.KELVIN_MAX;
+                    break;
+                default: //摂氏
+                    inUpDown.Minimum = (decimal)ConstClass.CELSIUS_MIN;
+                    inUpDown.Maximum = (decimal)ConstClass.CELSIUS_MAX;
+                    break;
+            }
         }
 
         /// <summary>

@@ -583,11 +583,21 @@ namespace TP_L
         /// </summary>
         private void sendWaitMethod(byte code)
         {
+            sendWait(code, getCommand(0), sendIPAddress);
+        }
+
+        /// <summary>
+        /// 応答待ちで frame を送信 (false: the send failed and the reply is SENDERROR already)
+        /// </summary>
+        private bool sendWait(byte code, byte[] frame, IPAddress address)
+        {
             startReplyWait(code);
-            if (!sendCommand(getCommand(0), sendIPAddress))
+            if (!sendCommand(frame, address))
             {
                 commandReply(code, StringClass.SENDERROR);
+                return false;
             }
+            return true;
         }
 
         /// <summary>
@@ -652,11 +662,7 @@ namespace TP_L
                 frame = (byte[])alarmSetList[0];
                 alarmSetList.RemoveAt(0);
             }
-            startReplyWait(frame[2]);
-            if (!sendCommand(frame, alarmSetAddress))
-            {
-                commandReply(frame[2], StringClass.SENDERROR);
-            }
+            sendWait(frame[2], frame, alarmSetAddress);
             return true;
         }
 
@@ -678,13 +684,7 @@ namespace TP_L
         {
             byte[] frame = getCommand(0);
             IPAddress address = sendIPAddress;
-            startReplyWait(OFFSETCOMMAND);
-            if (!sendCommand(frame, address))
-            {
-                commandReply(OFFSETCOMMAND, StringClass.SENDERROR);
-                return;
-            }
-            if (frame[4] == 0x01)
+            if (sendWait(OFFSETCOMMAND, frame, address) && frame[4] == 0x01)
             {
                 byte[] readFrame = (byte[])frame.Clone();
                 readFrame[4] = 0x00;

@@ -83,19 +83,7 @@ namespace TP_L
                 }
                 using (StreamWriter sw = new StreamWriter(fileName + ".csv", false, Encoding.Default))
                 {
-                    for (int y = 0; y < sensorTemp.GetLength(1); y++)
-                    {
-                        StringBuilder line = new StringBuilder();
-                        for (int x = 0; x < sensorTemp.GetLength(0); x++)
-                        {
-                            if (x != 0)
-                            {
-                                line.Append(',');
-                            }
-                            line.Append(sensorTemp[x, y].ToString("0.0", CultureInfo.InvariantCulture));
-                        }
-                        sw.WriteLine(line.ToString());
-                    }
+                    mainForm.tempRowsWrite(sw, sensorTemp, ",", CultureInfo.InvariantCulture);
                 }
                 saveLabel.Text = StringClass.SAVEFOLDER_OK;
             }

@@ -23,7 +23,6 @@ namespace TP_L {
         /// </summary>
         public LanguageChoiceForm() {
             InitializeComponent();
-            stringSetMethod();
         }
 
         /// <summary>

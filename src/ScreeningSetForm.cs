@@ -73,27 +73,8 @@ namespace TP_L
             messageTextBox.Text = "";
             screeningSetBar.Value = 0;
             setButtonBool(true);
-            decimal minimum;
-            decimal maximum;
-            switch (StringClass.selectedTemperatureScale)
-            {
-                case 1: //華氏
-                    minimum = (decimal)ConstClass.FAHERNHEIT_MIN;
-                    maximum = (decimal)ConstClass.FAHERNHEIT_MAX;
-                    break;
-                case 2: //ケルビン
-                    minimum = (decimal)ConstClass.KELVIN_MIN;
-                    maximum = (decimal)ConstClass.KELVIN_MAX;
-                    break;
-                default: //摂氏
-                    minimum = (decimal)ConstClass.CELSIUS_MIN;
-                    maximum = (decimal)ConstClass.CELSIUS_MAX;
-                    break;
-            }
-            standardUpDown.Minimum = minimum;
-            standardUpDown.Maximum = maximum;
-            warningUpDown.Minimum = minimum;
-            warningUpDown.Maximum = maximum;
+            AlarmSetForm.setUnitLimits(standardUpDown);
+            AlarmSetForm.setUnitLimits(warningUpDown);
             averageUpDown.Minimum = ConstClass.SCREENING_AVE_MIN;
             averageUpDown.Maximum = ConstClass.SCREENING_AVE_MAX;
 
@@ -111,13 +92,7 @@ namespace TP_L
 
         private void sensorComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The icon the sensor's tab shows for its alarm status (the blink frame aside).
-            int imageIndex = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).AlarmStatus;
-            if (imageIndex < 0 || imageIndex > 4)
-            {
-                imageIndex = 4;
-            }
-            sensorPictureBox.Image = alarmImageList.Images[imageIndex];
+            sensorPictureBox.Image = AlarmSetForm.statusImage(alarmImageList, (SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]);
         }
 
         /// <summary>

@@ -253,16 +253,7 @@ namespace TP_L
                                 sw.WriteLine("");
                             }
                             sw.WriteLine(StringClass.TEMPERATURE_UNIT + ":" + StringClass.RANGEUNIT);
-                            double[,] temp = inSensorDataC.SensorTemp;
-                            for (int y = 0; y < temp.GetLength(1); y++)
-                            {
-                                StringBuilder line = new StringBuilder();
-                                for (int x = 0; x < temp.GetLength(0); x++)
-                                {
-                                    line.Append(x == 0 ? "" : separator).Append(temp[x, y].ToString("0.0", StringClass.ci));
-                                }
-                                sw.WriteLine(line.ToString());
-                            }
+                            tempRowsWrite(sw, inSensorDataC.SensorTemp, separator, StringClass.ci);
                         }
                     }
                     if (inBmpFlag && inSensorDataC.SensorBmp != null)
@@ -280,6 +271,23 @@ namespace TP_L
                 catch (Exception)
                 {
                 }
+            }
+        }
+
+        /// <summary>
+        /// One line per image row, the temperatures "0.0" in inCulture between inSeparator (also
+        /// ImageCheckForm's save)
+        /// </summary>
+        internal static void tempRowsWrite(StreamWriter sw, double[,] inTemp, string inSeparator, IFormatProvider inCulture)
+        {
+            for (int y = 0; y < inTemp.GetLength(1); y++)
+            {
+                StringBuilder line = new StringBuilder();
+                for (int x = 0; x < inTemp.GetLength(0); x++)
+                {
+                    line.Append(x == 0 ? "" : inSeparator).Append(inTemp[x, y].ToString("0.0", inCulture));
+                }
+                sw.WriteLine(line.ToString());
             }
         }
 
