@@ -50,7 +50,7 @@ namespace TP_L {
                     offsetQuantity = (double)offsetUpDown.Value;
                     break;
                 case 1: //華氏
-                    offsetQuantity = (double)offsetUpDown.Value;
+                    offsetQuantity = Math.Round((((double)offsetUpDown.Value) / 1.8), 1);
                     break;
                 case 2: //レ氏
                     offsetQuantity = (double)offsetUpDown.Value;

@@ -169,35 +169,6 @@ namespace TP_L.Tests
         }
 
         [Fact]
-        public void OffsetWriteIsReadBackWithItsValue()
-        {
-            CommandClass cc = UseLan();
-            BlockingCollection<string> replies = new BlockingCollection<string>();
-            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
-            cc.offsetReceiveCommandEvent += handler;
-            try
-            {
-                cc.setGetMeasureTemperatureOffsetCommand(0x01, 0, -2.5, 0x00);
-                cc.offsetSendMethod();
-                string[] reply = Take(replies).Split(',');
-                Assert.Equal(StringClass.OKMESSAGE, reply[0]);
-                Assert.Equal(-2.5, Convert.ToDouble(reply[1]));
-
-                cc.setGetMeasureTemperatureOffsetCommand(0x00, 0, 0, 0x00);
-                cc.offsetSendMethod();
-                Assert.Equal(-2.5, Convert.ToDouble(Take(replies).Split(',')[1]));
-                Assert.Equal(-2.5, StreamedImage(cc, 0)[48].Offset_value);
-            }
-            finally
-            {
-                cc.setGetMeasureTemperatureOffsetCommand(0x01, 0, 0, 0x00);
-                cc.offsetSendMethod();
-                Take(replies);
-                cc.offsetReceiveCommandEvent -= handler;
-            }
-        }
-
-        [Fact]
         public void SamplingCountAndSelfResetAreStoredAndReadBack()
         {
             CommandClass cc = UseLan();

@@ -244,6 +244,47 @@ namespace TP_L.Tests
         }
 
         [Fact]
+        public void OffsetInFahrenheitIsWrittenInTheSensorsUnitAndReadBack()
+        {
+            SaveStandInSensor();
+            Settings.Default.softUnit = 1;
+            Settings.Default.Save();
+            try
+            {
+                RunMain(f =>
+                {
+                    decimal readBack = 0;
+                    WhenOpen<OffsetForm>(d =>
+                    {
+                        NumericUpDown offset = Field<NumericUpDown>(d, "offsetUpDown");
+                        Button set = Field<Button>(d, "offsetSetButton");
+                        // 9.0 °F goes to the sensor as 5.0 °C, whose read-back shows 9.0 again.
+                        offset.Value = 9.0m;
+                        set.PerformClick();
+                        Until(() => set.Enabled);
+                        offset.Value = 0;
+                        Field<Button>(d, "checkButton").PerformClick();
+                        Until(() => set.Enabled);
+                        readBack = offset.Value;
+                        offset.Value = 0;
+                        set.PerformClick();
+                        Until(() => set.Enabled);
+                        d.Close();
+                    });
+                    Menu(f, "offsetMenuItem").PerformClick();
+                    Assert.Equal(9.0m, readBack);
+                });
+            }
+            finally
+            {
+                Settings.Default.softUnit = 0;
+                Settings.Default.Save();
+                StringClass.selectedTemperatureScale = 0;
+                StringClass.setTempRange();
+            }
+        }
+
+        [Fact]
         public void OmitPreferencesMenuIsSaved()
         {
             SaveStandInSensor();
