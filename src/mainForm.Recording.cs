@@ -303,6 +303,7 @@ namespace TP_L
             {
                 try
                 {
+                    Directory.CreateDirectory(saveFolder);
                     string header = "";
                     if (Sc_Al_ruisekiSavePath == null)
                     {
@@ -338,6 +339,7 @@ namespace TP_L
             {
                 try
                 {
+                    Directory.CreateDirectory(saveFolder);
                     File.AppendAllText(saveFolder + "\\Thermistor_" + DateTime.Now.ToString("yyyyMMdd") + (separator == "," ? ".csv" : ".txt"),
                         string.Join(separator, DateTime.Now.ToString(StringClass.timeCi), StringClass.NoLabel + (inSensorDataC.SensorNo + 1),
                             inSensorDataC.ThermistorA.ToString("0.0", StringClass.ci), inSensorDataC.ThermistorB.ToString("0.0", StringClass.ci),

@@ -240,11 +240,14 @@ namespace TP_L.Tests
                 Feed(Plain(0));
                 Assert.Equal(2, Files(folder, "TPsr_FrameSave_1_*.csv").Length);
 
+                // Into a save folder that does not exist yet.
+                string thermistorFolder = Path.Combine(folder, "new");
+                SaveSettings(f, 1, true, false, storeType.frame, 0, thermistorFolder);
                 Menu(f, "saveThermistorMenuItem").PerformClick();
                 Feed(Plain(0));
                 Menu(f, "saveThermistorMenuItem").PerformClick();
                 Feed(Plain(0));
-                string[] lines = File.ReadAllLines(Path.Combine(folder, "Thermistor_" + DateTime.Now.ToString("yyyyMMdd") + ".csv"));
+                string[] lines = File.ReadAllLines(Path.Combine(thermistorFolder, "Thermistor_" + DateTime.Now.ToString("yyyyMMdd") + ".csv"));
                 Assert.Single(lines);
                 Assert.EndsWith(",No1,25.1,24.9,25.3", lines[0]);
             });
