@@ -30,8 +30,14 @@ namespace TP_L {
                 tile.setMaxRangeStatus(65535, -65535);
                 tile.setMinRangeStatus(65535, -65535);
                 string caption = StringClass.SENSOR + (sdc.SensorNo + 1).ToString();
-                // setXBox writes the tile's caption once the tile has a handle.
-                tile.HandleCreated += delegate { tile.setXBox(caption); };
+                // setXBox writes the tile's caption once the tile has a handle; the sensor's
+                // state (kinds 0 to 3), which a tile drops before it has one, is sent again then.
+                tile.HandleCreated += delegate {
+                    tile.setXBox(caption);
+                    for (int kind = 0; kind < 4; kind++) {
+                        setControls(sdc.SensorNo, kind, null);
+                    }
+                };
                 tile.setPictureBoxClickEvent(new EventHandler(tilePictureBoxClick));
                 tile.setColorButtonClickEvent(new EventHandler(tileColorButtonClick));
                 tile.setMaxRangeChangeEvent(new EventHandler(tileMaxRangeChange));

@@ -172,8 +172,14 @@ namespace TP_L.Tests
                 TabPage four = v.Tabs.TabPages["fourTabpage"];
                 FourSensorControl fourControl = (FourSensorControl)four.Controls[0];
                 Assert.Equal(new[] { 1, 0 }, fourControl.Controls.Cast<MiniSensorControl>().Select(t => t.SensorNo));
-                // What mainForm does when the tab is selected.
-                v.Tabs.SelectedTab = four;
+                // Started (a LAN frame switches Run on) and its range set on its own tab; on the
+                // first visit mainForm sends each sensor's state to tiles that have no handle yet.
+                SensorDataClass s = v[1];
+                Control tile = fourControl.Controls[1];
+                v.Feed(s, hot);
+                s.SensorControl.setMaxRange(30);
+                s.SensorControl.setMinRange(20);
+                Assert.False(tile.IsHandleCreated);
                 foreach (SensorDataClass each in SensorListClass.Instance.SensorDataList)
                 {
                     each.FourTabFlag = true;
@@ -182,8 +188,11 @@ namespace TP_L.Tests
                         fourControl.setControls(each.SensorNo, kind, null);
                     }
                 }
-                SensorDataClass s = v[1];
-                Control tile = fourControl.Controls[1];
+                v.Tabs.SelectedTab = four;
+                Pump(() => tile.IsHandleCreated);
+                Assert.Equal(StringClass.CAMERABUTTON_STOP, find<Button>(tile, "controlButton").Text);
+                Assert.Equal(new[] { 30m, 20m }, new[] { find<NumericUpDown>(tile, "maxRange").Value, find<NumericUpDown>(tile, "minRange").Value });
+                Assert.Same(s.CurrentColorBar, find<Button>(tile, "colorButton").BackgroundImage);
                 v.Feed(s, hot);
                 Assert.Equal(White, pixel(tile, 84, 164));
                 Assert.Equal("X:0,Y:0 25.0" + StringClass.RANGEUNIT, find<TextBox>(tile, "messageTextBox").Text);
