@@ -80,6 +80,10 @@ namespace TP_L
      *               [28] frame output frequency; [29] external trigger; [30..61] 16 × int16
      *               screening average table ([15] = selector, e.g. 3 for 0.3); [62..67] max X,
      *               max Y, area start X, start Y, end X, end Y.
+     *               The screening average table is all 0 until the initial measurement is done
+     *               (as many area maxima measured as the moving-average frequency since screening
+     *               mode was set); then [0] is the current moving average, [1..14] the earlier
+     *               moving averages, newest first, and [15] 0.1 (selector 1).
      *
      * Setting replies reach the forms as StringClass.OKMESSAGE + "," + value (NAK: NGMESSAGE; no
      * reply within REPLYTIMEOUT or a failed send: SENDERROR). A new reply code takes a case in

@@ -15,19 +15,21 @@ src/CommandClass.cs: a synthetic temperature image (a warm spot that circles ove
 temperature background, thermistor values) changed by the emissivity table and the offset it
 was sent; each setting stored and read back; every image judged against the alarm settings (the
 maximum of the alarm area outside the mask over the alarm temperature) or, in screening mode,
-the screening parameters (the moving average of that maximum over the warning value), and the
-result shown in the status line; a stored image, taken by the capture command or when an alarm
-comes on, for the line requests (NAK while there is none); the LAN settings it is sent kept
-(and only reported: it goes on listening where it was started); firmware version 3.02; WDT
-reset cancel accepted silently. One log line per frame received or sent (per image for streamed images), to stderr or
-to --log FILE.
+the screening parameters (the moving average of that maximum over the warning value, and the
+screening average table once the initial measurement is done), and the result shown in the
+status line; with --trigger SECONDS, the external trigger input on for one image every SECONDS
+(default: never); a stored image, taken by the capture command or when an alarm comes on, for
+the line requests (NAK while there is none); the LAN settings it is sent kept (and only
+reported: it goes on listening where it was started); firmware version 3.02; WDT reset cancel
+accepted silently. One log line per frame received or sent (per image for streamed images), to
+stderr or to --log FILE.
 
 To add a command: write a method cmd_xx(self, frame) on Sensor that returns the reply frames
 (a list, empty for none) and register it in Sensor.HANDLERS; add what it stores to
 Sensor.__init__ and, if the status line shows it, to Sensor.status_payload.
 
-  python3 stubs/sensor_standin.py [--ip ADDR]... [--port 50828] [--sensors 0,1] [--tty N]
-                                  [--log FILE] [--rate IMAGES_PER_SECOND]
+  python3 stubs/sensor_standin.py [--ip ADDR]... [--sensors 0,1] [--tty N] [--log FILE]
+                                  [--trigger SECONDS]
 """
 import argparse
 import ctypes
@@ -48,6 +50,8 @@ FRAMESIZE = 200
 PAYLOAD = 6
 XSIZE, YSIZE = 48, 47
 LINES = 49                    # line 0 black reference, 1..47 image rows, 48 status
+PORT = 50828
+RATE = 4.0                    # streamed images per second
 
 DATAOUTPUT, FRAMEREQUEST, LINEDATA, CAPTURE, CAPTUREVDATA = 0x01, 0x02, 0x10, 0x11, 0x12
 EXY, OFFSET, SAMPLINGCOUNT, SELFRESET, FIRMWARE, WDTRESETCANCEL = 0x20, 0x21, 0x22, 0x23, 0x24, 0x25
@@ -70,10 +74,9 @@ def int16(value):
 class Sensor:
     """One sensor: its settings, its image and its answers to commands."""
 
-    def __init__(self, no, ip):
+    def __init__(self, no, ip, trigger=None):
         self.no = no
         self.emissivity_table = [1.0] * TABLESIZE      # 1/emissivity per line value
-        self.tables = {}                               # other tables by number
         self.offset = 0                                # tenths of a degree C
         self.sampling_count = 1
         self.self_reset = True
@@ -86,11 +89,14 @@ class Sensor:
         # moving-average frequency, warning value, standard value, algorithm, frame output frequency
         self.screening = (5, 375, 365, 0, 1)
         self.measured = []                             # the last area maxima (screening)
+        self.averages = []                             # the moving averages, newest first
         self.alarm = False
         self.lan_settings = socket.inet_aton(ip) + bytes([255, 255, 255, 0, 0, 0, 0, 0])
         self.stored_image = None
         self.stream_targets = set()
         self.start = time.time()
+        self.trigger = trigger                         # seconds between external trigger pulses
+        self.next_trigger = self.start + (trigger or 0)
 
     HANDLERS = {}
 
@@ -145,6 +151,10 @@ class Sensor:
             mean, median = sum(values) / len(values), values[len(values) // 2]
             moving = (mean, median, (mean + median) / 2)[algorithm]
             self.alarm = moving > warning
+            self.averages = ([moving] + self.averages)[:15]
+            if len(self.measured) == frequency:        # the initial measurement is done
+                table = (self.averages + [0] * 15)[:15] + [1]    # [15] selector 0.1: [1]
+                p[24:56] = b''.join(int16(v) for v in table)
             p[10] = frequency
             p[11:15] = int16(warning) + int16(standard)
             p[17:19] = int16(moving)
@@ -155,7 +165,10 @@ class Sensor:
         p[7] = p[9] = 1 if self.alarm else 0           # alarm info, alarm flag
         p[15:17] = int16(maximum)
         p[19:21] = int16(self.offset)
-        p[22] = frame_frequency                        # the external trigger input [23] stays 0
+        p[22] = frame_frequency
+        if self.trigger and time.time() >= self.next_trigger:
+            p[23] = 1                                  # the external trigger input
+            self.next_trigger = time.time() + self.trigger
         p[56:62] = bytes([max_x, max_y, sx, sy, ex, ey])
         return bytes(p)
 
@@ -235,7 +248,7 @@ class Sensor:
             warning, standard = struct.unpack('>hh', data[7:11])
             if not (3 <= frequency <= 15 and algorithm <= 2 and -200 <= warning <= 3000 and -200 <= standard <= 3000):
                 return [frame(SCREENING, self.no, 1, NAK)]
-            self.screening, self.mode, self.measured = (frequency, warning, standard, algorithm, frame_frequency), 1, []
+            self.screening, self.mode, self.measured, self.averages = (frequency, warning, standard, algorithm, frame_frequency), 1, [], []
         frequency, warning, standard, algorithm, frame_frequency = self.screening
         return [frame(SCREENING, self.no, data[4], ACK,
                       bytes([frequency]) + int16(warning) + int16(standard) + bytes([algorithm, frame_frequency]))]
@@ -247,12 +260,11 @@ class Sensor:
 
     def cmd_table(self, data):
         table_no = data[4]
-        size, start, count = struct.unpack('>hhh', data[7:13])
+        start, count = struct.unpack('>hh', data[9:13])
         values = struct.unpack('>%df' % count, data[13:13 + 4 * count])
-        table = self.emissivity_table if table_no == EMISSIVITYTABLE else self.tables.setdefault(table_no, [0.0] * size)
-        if start < 0 or start + count > len(table):
+        if table_no != EMISSIVITYTABLE or start < 0 or start + count > TABLESIZE:
             return [frame(TABLE, self.no, table_no, NAK)]
-        table[start:start + count] = values
+        self.emissivity_table[start:start + count] = values
         return [frame(TABLE, self.no, table_no)]
 
 
@@ -289,12 +301,12 @@ def frame_length(data):
 
 class StandIn:
     def __init__(self, args):
-        self.sensors = {no: Sensor(no, args.ip[0]) for no in args.sensors}
+        self.sensors = {no: Sensor(no, args.ip[0], args.trigger) for no in args.sensors}
         self.logfile = open(args.log, 'a', buffering=1) if args.log else sys.stderr
         self.sockets = []
         for ip in args.ip:
             sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
-            sock.bind((ip, args.port))
+            sock.bind((ip, PORT))
             self.sockets.append(sock)
         self.socat = None
         self.serial_buffer = b''
@@ -307,9 +319,9 @@ class StandIn:
                 if os.path.exists(self.tty):
                     break
                 time.sleep(0.05)
-        self.interval = 1.0 / args.rate
+        self.interval = 1.0 / RATE
         self.log('ready: sensors %s, LAN %s:%d, serial %s' % (
-            ','.join(map(str, sorted(self.sensors))), ','.join(args.ip), args.port,
+            ','.join(map(str, sorted(self.sensors))), ','.join(args.ip), PORT,
             self.tty if self.socat else '-'))
 
     def log(self, text):
@@ -405,11 +417,11 @@ class StandIn:
 def main():
     parser = argparse.ArgumentParser(description='Sensor stand-in for TP_L (LAN/UDP and USB serial).')
     parser.add_argument('--ip', action='append', help='loopback address to listen on (repeatable; default 127.0.0.1)')
-    parser.add_argument('--port', type=int, default=50828)
     parser.add_argument('--sensors', default='0', help='sensor numbers played, e.g. 0,1 (0..3)')
     parser.add_argument('--tty', type=int, help='also serve USB serial as /dev/ttyUSB<N> (needs socat)')
     parser.add_argument('--log', help='log file (default stderr)')
-    parser.add_argument('--rate', type=float, default=4.0, help='streamed images per second')
+    parser.add_argument('--trigger', type=float, help='external trigger input on for one image every SECONDS (default: never)',
+                        metavar='SECONDS')
     args = parser.parse_args()
     args.ip = args.ip or ['127.0.0.1']
     args.sensors = [int(n) for n in args.sensors.split(',')]
