@@ -24,11 +24,6 @@ namespace TP_L
         private decimal[] alarmArea = { 0, 0, ConstClass.XSIZE - 1, ConstClass.YSIZE - 1 };
         private decimal[] maskArea = { 0, 0, 0, 0 };
         private decimal[] shownArea;
-        /// <summary>
-        /// 保存画像を取得中のセンサ (null: no fetch): its streaming is turned back on if the fetch
-        /// ends without a reply
-        /// </summary>
-        private SensorDataClass fetchSensorData;
 
         /// <summary>
         /// Must be set before the form loads, since Load reads it.
@@ -192,7 +187,6 @@ namespace TP_L
             CommandClass command = CommandClass.Instance;
             setButtunBool(false);
             alarmSetBar.Value = 0;
-            fetchSensorData = sensorDataC;
             if (command.SerialFlag)
             {
                 // mainForm starts the polling timer again only if it was running.
@@ -261,10 +255,6 @@ namespace TP_L
                 cancelButton.Enabled = inBool;
                 // Hiding the control box removes the close button while a reply is awaited.
                 ControlBox = inBool;
-                if (inBool)
-                {
-                    fetchSensorData = null;
-                }
             };
             if (!IsHandleCreated)
             {
@@ -302,28 +292,6 @@ namespace TP_L
                 if (dataSplitColumn[0] == StringClass.SENDERROR)
                 {
                     alarmSetBar.Value = 0;
-                    // A line request went unanswered: the fetch ends here, so the sensor goes
-                    // back to streaming as mainForm does at the fetch's end.
-                    if (fetchSensorData != null)
-                    {
-                        CommandClass command = CommandClass.Instance;
-                        if (command.SerialFlag)
-                        {
-                            if (fetchSensorData.FrameDataRequestTimerStatus)
-                            {
-                                fetchSensorData.FrameDataRequestTimer.Enabled = true;
-                            }
-                        }
-                        else
-                        {
-                            command.SendIPAddress = fetchSensorData.SensorIP;
-                            command.dataRequestEnableDisableCommand(true, (byte)fetchSensorData.SensorNo);
-                            command.dataRequestSendMethod();
-                            command.dataRequestSendMethod();
-                            command.dataRequestSendMethod();
-                        }
-                        fetchSensorData = null;
-                    }
                 }
             };
             ControlUtilClass.SafelyOperated(this, threadLogic);

@@ -1,14 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using TP_L.Properties;
 using Xunit;
 
 namespace TP_L.Tests
@@ -26,19 +23,6 @@ namespace TP_L.Tests
         public AlarmScreeningLanTests(StandInFixture fixture)
         {
             standIn = fixture;
-        }
-
-        /// <summary>As SetInterfaceForm.applyButton_Click does it for LAN.</summary>
-        CommandClass UseLan()
-        {
-            LanClass tcpC = LanClass.Instance;
-            tcpC.PortNo = 50828;
-            CommandClass.Instance.SerialFlag = false;
-            CommunicationInterfaceClass communicationInterfaceC = tcpC;
-            communicationInterfaceC.SerialFlag = false;
-            communicationInterfaceC.open();
-            CommandClass.Instance.CommunicationInterfaceC = communicationInterfaceC;
-            return CommandClass.Instance;
         }
 
         /// <summary>A registered sensor, as softLANSetForm registers one.</summary>
@@ -90,7 +74,7 @@ namespace TP_L.Tests
         }
 
         /// <summary>Writes alarm settings and mask straight through CommandClass (set-up and clean-up).</summary>
-        static void SetAlarm(CommandClass cc, byte sensorNo, double alarmTemp, byte maskOn)
+        internal static void SetAlarm(CommandClass cc, byte sensorNo, double alarmTemp, byte maskOn)
         {
             BlockingCollection<string> replies = new BlockingCollection<string>();
             CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
@@ -104,35 +88,10 @@ namespace TP_L.Tests
             Assert.True(replied && reply == StringClass.OKMESSAGE, "alarm settings not taken");
         }
 
-        /// <summary>The status line of the next image the sensor streams.</summary>
-        static DataOutputEventArgs StatusLine(CommandClass cc, byte sensorNo)
-        {
-            DataOutputEventArgs status = null;
-            ManualResetEvent done = new ManualResetEvent(false);
-            CommandClass.DataReceiveEventHundler handler = (sender, e) =>
-            {
-                if (e.ReceiveSensorNo == sensorNo && e.ReceiveLineNo == 48 && !done.WaitOne(0))
-                {
-                    status = e;
-                    done.Set();
-                }
-            };
-            cc.dataReceiveEvent += handler;
-            cc.dataRequestEnableDisableCommand(true, sensorNo);
-            cc.dataRequestSendMethod();
-            done.WaitOne(5000);
-            cc.dataRequestEnableDisableCommand(false, sensorNo);
-            cc.dataRequestSendMethod();
-            cc.dataReceiveEvent -= handler;
-            Assert.NotNull(status);
-            return status;
-        }
-
         [Fact]
         public void AlarmSettingsAndMaskAreWrittenReadBackAndJudgedInTheStatusFrame()
         {
-            CommandClass cc = UseLan();
-            cc.SendIPAddress = standIn.Address;
+            CommandClass cc = standIn.UseLan();
             AlarmSetForm form = new AlarmSetForm();
             // As mainForm.toolStripMenuItem2_Click opens it.
             form.stringSetMethod();
@@ -177,7 +136,7 @@ namespace TP_L.Tests
                 Assert.Equal(new[] { 2, 3, 40, 44 }, ShownArea(form));
 
                 // The status frame: alarm mode, the settings, and the maximum found right of the mask.
-                DataOutputEventArgs status = StatusLine(cc, 0);
+                DataOutputEventArgs status = CommunicationTests.StreamedImage(cc, 0)[48];
                 Assert.Equal(0, status.screeningOnOffFlg);
                 Assert.Equal(20.0, status.AlarmTEMPValue);
                 Assert.Equal(new[] { 2, 3, 40, 44 }, new int[] { status.AlarmStart_X, status.AlarmStart_Y, status.AlarmEnd_X, status.AlarmEnd_Y });
@@ -202,146 +161,11 @@ namespace TP_L.Tests
         }
 
         [Fact]
-        public void StoredAlarmImageIsFetchedLineByLineIntoImageCheckFormAndSaved()
-        {
-            CommandClass cc = UseLan();
-            cc.SendIPAddress = standIn.Address;
-            // An alarm comes on: the sensor keeps that image.
-            SetAlarm(cc, 0, 20.0, 0);
-            Thread.Sleep(600);
-
-            string saveFolder = Path.Combine(Path.GetTempPath(), "tp_l_alarmimage_" + Process.GetCurrentProcess().Id);
-            Directory.CreateDirectory(saveFolder);
-            bool savedAutoSaveMode = Settings.Default.autoSaveMode;
-            Settings.Default.autoSaveMode = true;
-            SensorDataClass sensorDataC = Sensor(0);
-            AlarmSetForm alarmSetF = new AlarmSetForm();
-            alarmSetF.SensorArrayList = new ArrayList { sensorDataC };
-            alarmSetF.AlarmImageList = TabImages();
-            CommandClass.CommandReceiveEventHandler alarmMessage = alarmSetF.alarmMessage;
-            cc.alarmReceiveCommandEvent += alarmMessage;
-            cc.WorkAlarmSetF = alarmSetF;
-            Form mainF = new Form();
-            mainF.Show();
-            alarmSetF.Show();
-
-            // mainForm.commandC_alarmImageDataReceiveEvent's steps (mainForm does not build yet):
-            // each line goes into alarmTempC and asks for the next; line 48 ends the fetch.
-            SetTempClass alarmTempC = new SetTempClass(48, 47);
-            List<DataOutputEventArgs> lines = new List<DataOutputEventArgs>();
-            ImageCheckForm imageCheckF = null;
-            CommandClass.DataReceiveEventHundler handler = (sender, e) =>
-            {
-                lock (lines) lines.Add(e);
-                if (e.ReceiveLineNo < 48)
-                {
-                    if (!e.AckNakFlag)
-                    {
-                        alarmSetF.setButtunBool(true);
-                        return;
-                    }
-                    alarmTempC.setSensorTempData(e.ReceiveLineNo, e.ReceiveDataOutputCommand, e.AdFlag);
-                    new MethodInvoker(delegate
-                    {
-                        int lineNo = e.ReceiveLineNo + 1;
-                        cc.SendIPAddress = sensorDataC.SensorIP;
-                        Thread.Sleep(25);
-                        cc.getCaptureVDataRequestCommand((byte)e.ReceiveSensorNo, lineNo, lineNo == 48);
-                        cc.alarmSendMethod();
-                    }).BeginInvoke(null, null);
-                    alarmSetF.setProgressBar((int)(e.ReceiveLineNo / 48.0d * 100));
-                }
-                else
-                {
-                    alarmSetF.setProgressBar(0);
-                    cc.SendIPAddress = sensorDataC.SensorIP;
-                    cc.dataRequestEnableDisableCommand(true, (byte)sensorDataC.SensorNo);
-                    cc.dataRequestSendMethod();
-                    ControlUtilClass.SafelyOperated(mainF, (MethodInvoker)delegate
-                    {
-                        imageCheckF = new ImageCheckForm(alarmTempC, saveFolder);
-                        imageCheckF.Show(mainF);
-                    });
-                    ControlUtilClass.SafelyOperated(mainF, (MethodInvoker)delegate
-                    {
-                        alarmSetF.setButtunBool(true);
-                        alarmSetF.Close();
-                    });
-                }
-            };
-            cc.alarmImageDataReceiveEvent += handler;
-            try
-            {
-                Find<Button>(alarmSetF, "imageCheckButton").PerformClick();
-                Assert.False(alarmSetF.alarmOkButton.Enabled);
-                Assert.False(alarmSetF.ControlBox);
-                WaitFor(() => alarmSetF.alarmOkButton.Enabled, "the fetch did not end");
-
-                Assert.Equal(Enumerable.Range(0, 49), lines.Select(e => e.ReceiveLineNo));
-                Assert.All(lines, e => Assert.True(e.AckNakFlag));
-                Assert.Equal(1, lines[48].AlarmInfo);
-                Assert.NotNull(imageCheckF);
-                Assert.True(alarmSetF.IsDisposed);
-                Assert.Equal(new Size(384, 376), Find<PictureBox>(imageCheckF, "imagePictureBox").Image.Size);
-
-                // autoSaveMode: saved at once, the CSV holds the image as fetched.
-                Assert.Single(Directory.GetFiles(saveFolder, "ALARM_*.bmp"));
-                string[] csv = File.ReadAllLines(Directory.GetFiles(saveFolder, "ALARM_*.csv").Single());
-                Assert.Equal(47, csv.Length);
-                Assert.Equal(alarmTempC.SensorTemp[47, 46].ToString("0.0", System.Globalization.CultureInfo.InvariantCulture), csv[46].Split(',')[47]);
-                Assert.Equal(StringClass.SAVEFOLDER_OK, Find<Label>(imageCheckF, "saveLabel").Text);
-            }
-            finally
-            {
-                cc.alarmImageDataReceiveEvent -= handler;
-                cc.alarmReceiveCommandEvent -= alarmMessage;
-                cc.WorkAlarmSetF = null;
-                Settings.Default.autoSaveMode = savedAutoSaveMode;
-                if (imageCheckF != null) imageCheckF.Close();
-                alarmSetF.Close();
-                mainF.Close();
-                Directory.Delete(saveFolder, true);
-                SetAlarm(cc, 0, 50.0, 0);
-            }
-        }
-
-        [Fact]
-        public void AlarmImageFetchWithoutReplyTimesOutAndStreamingResumes()
-        {
-            CommandClass cc = UseLan();
-            AlarmSetForm form = new AlarmSetForm();
-            // The stand-in plays sensors 0 and 1 only.
-            form.SensorArrayList = new ArrayList { Sensor(3) };
-            form.AlarmImageList = TabImages();
-            CommandClass.CommandReceiveEventHandler alarmMessage = form.alarmMessage;
-            cc.alarmReceiveCommandEvent += alarmMessage;
-            cc.WorkAlarmSetF = form;
-            form.Show();
-            try
-            {
-                int logLength = File.ReadAllText(standIn.LogFile).Length;
-                Find<Button>(form, "imageCheckButton").PerformClick();
-                WaitFor(() => form.alarmOkButton.Enabled, "the fetch was not given up");
-                Assert.Equal(StringClass.SENDERROR, Find<TextBox>(form, "messageTextBox").Text);
-                Assert.True(form.ControlBox);
-                Thread.Sleep(200);
-                Assert.Contains("code 01 sensor 3 sub 1", File.ReadAllText(standIn.LogFile).Substring(logLength));
-            }
-            finally
-            {
-                cc.alarmReceiveCommandEvent -= alarmMessage;
-                cc.WorkAlarmSetF = null;
-                form.Close();
-            }
-        }
-
-        [Fact]
         public void ScreeningParametersAreWrittenReadBackAndShownInTheStatusFrame()
         {
             // The menu that opens this dialog exists with Settings.tpuFlag 2 (mainForm); the
             // dialog itself does not read the flag.
-            CommandClass cc = UseLan();
-            cc.SendIPAddress = standIn.Address;
+            CommandClass cc = standIn.UseLan();
             SensorDataClass sensorDataC = Sensor(0);
             // Already in screening mode, so no confirmation box.
             sensorDataC.sc_ONOFFflg = 1;
@@ -380,7 +204,7 @@ namespace TP_L.Tests
                 Assert.Equal(new[] { 36.0m, 37.2m, 7m, 3m }, new[] { standard.Value, warning.Value, average.Value, frequency.Value });
                 Assert.True(Find<RadioButton>(form, "medianRadioButton").Checked);
 
-                DataOutputEventArgs status = StatusLine(cc, 0);
+                DataOutputEventArgs status = CommunicationTests.StreamedImage(cc, 0)[48];
                 Assert.Equal(1, status.screeningOnOffFlg);
                 Assert.Equal(7, status.screeningMovingAverageFrequency);
                 Assert.Equal(37.2, status.screeningWarningTEMPValue);
@@ -406,7 +230,7 @@ namespace TP_L.Tests
         [Fact]
         public void SensorLanSettingsAreSentAckedAndReadBack()
         {
-            UseLan();
+            standIn.UseLan();
             SensorDataClass sensorDataC = Sensor(1);
             SensorListClass.Instance.SensorDataList.Add(sensorDataC);
             SensorSetForm form = new SensorSetForm();

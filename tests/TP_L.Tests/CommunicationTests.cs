@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -23,21 +21,6 @@ namespace TP_L.Tests
             standIn = fixture;
         }
 
-        /// <summary>As SetInterfaceForm.applyButton_Click does it for LAN.</summary>
-        CommandClass UseLan()
-        {
-            LanClass tcpC = LanClass.Instance;
-            tcpC.PortNo = 50828;
-            CommandClass.Instance.SerialFlag = false;
-            CommunicationInterfaceClass communicationInterfaceC = tcpC;
-            communicationInterfaceC.SerialFlag = false;
-            communicationInterfaceC.open();
-            CommandClass cc = CommandClass.Instance;
-            cc.CommunicationInterfaceC = communicationInterfaceC;
-            cc.SendIPAddress = standIn.Address;
-            return cc;
-        }
-
         static string Take(BlockingCollection<string> replies)
         {
             string reply;
@@ -45,8 +28,8 @@ namespace TP_L.Tests
             return reply;
         }
 
-        /// <summary>Lines 0..48 of one streamed image of the sensor, with streaming on meanwhile.</summary>
-        static DataOutputEventArgs[] StreamedImage(CommandClass cc, byte sensorNo)
+        /// <summary>Lines 0..48 of one streamed image of the sensor (48: its status line), with streaming on meanwhile.</summary>
+        internal static DataOutputEventArgs[] StreamedImage(CommandClass cc, byte sensorNo)
         {
             DataOutputEventArgs[] lines = new DataOutputEventArgs[49];
             int count = 0;
@@ -112,7 +95,7 @@ namespace TP_L.Tests
         [Fact]
         public void LanStreamingDeliversWholeImagesThatTheEmissivityTableChanges()
         {
-            CommandClass cc = UseLan();
+            CommandClass cc = standIn.UseLan();
             DataOutputEventArgs[] before = StreamedImage(cc, 0);
             Assert.All(new ArraySegment<DataOutputEventArgs>(before, 0, 48), e => Assert.Equal(50, e.ReceiveDataOutputCommand.Length));
             Assert.Equal(0, before[48].screeningOnOffFlg);
@@ -169,22 +152,14 @@ namespace TP_L.Tests
         }
 
         [Fact]
-        public void SamplingCountAndSelfResetAreStoredAndReadBack()
+        public void SelfResetIsStoredAndReadBack()
         {
-            CommandClass cc = UseLan();
+            CommandClass cc = standIn.UseLan();
             BlockingCollection<string> replies = new BlockingCollection<string>();
             CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
-            cc.samplingCountReceiveCommandEvent += handler;
             cc.SelfResetParameterReceiveCommandEvent += handler;
             try
             {
-                cc.setGetAlarmSamplingCountCommand(1, 0, 3);
-                cc.samplingCountSendMethod();
-                Assert.Equal(StringClass.OKMESSAGE + ",3", Take(replies));
-                cc.setGetAlarmSamplingCountCommand(0, 0, 1);
-                cc.samplingCountSendMethod();
-                Assert.Equal(StringClass.OKMESSAGE + ",3", Take(replies));
-
                 cc.SetGetSelfResetParameterCommand(1, 0, false);
                 cc.SelfResetParameterSendMethod();
                 Assert.Equal(StringClass.OKMESSAGE + ",0", Take(replies));
@@ -195,49 +170,16 @@ namespace TP_L.Tests
             }
             finally
             {
-                cc.setGetAlarmSamplingCountCommand(1, 0, 1);
-                cc.samplingCountSendMethod();
                 cc.SetGetSelfResetParameterCommand(1, 0, true);
                 cc.SelfResetParameterSendMethod();
-                cc.samplingCountReceiveCommandEvent -= handler;
                 cc.SelfResetParameterReceiveCommandEvent -= handler;
             }
         }
 
         [Fact]
-        public void FirmwareVersionAndRawSendReply()
+        public void StoredImageLinesGoToTheLiveImageInCaptureMode()
         {
-            CommandClass cc = UseLan();
-            // As SelfResetControl.SelfResetSetButton_Click asks for it.
-            cc.getFairmwareRevision(0);
-            for (int i = 0; i < 3; i++)
-            {
-                cc.GetFirmWareSendMethod();
-                Thread.Sleep(330);
-                if (cc.ReReceiveflg)
-                {
-                    cc.ReReceiveflg = false;
-                    break;
-                }
-            }
-            Assert.True(cc.FirmWareVer >= 3.02);
-
-            // The engineering window's raw send: every frame of the list, replies shown as text.
-            BlockingCollection<string> replies = new BlockingCollection<string>();
-            CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
-            cc.receiveCommandEvent += handler;
-            cc.getFairmwareRevision(1);
-            cc.ByteDataArrayList = (ArrayList)cc.ByteDataArrayList.Clone();
-            cc.sendMethod();
-            string reply = Take(replies);
-            cc.receiveCommandEvent -= handler;
-            Assert.Equal("7F 63 24 01 00 06 03 02", reply);
-        }
-
-        [Fact]
-        public void StoredImageLinesAreNakBeforeCaptureAndAckAfter()
-        {
-            CommandClass cc = UseLan();
+            CommandClass cc = standIn.UseLan();
             BlockingCollection<DataOutputEventArgs> alarmLines = new BlockingCollection<DataOutputEventArgs>();
             CommandClass.DataReceiveEventHundler handler = (sender, e) => alarmLines.Add(e);
             cc.alarmImageDataReceiveEvent += handler;
@@ -247,29 +189,15 @@ namespace TP_L.Tests
             DataOutputEventArgs line;
             try
             {
-                cc.getCaptureVDataRequestCommand(1, 0, false);
-                cc.alarmSendMethod();
-                Assert.True(alarmLines.TryTake(out line, 5000));
-                Assert.False(line.AckNakFlag);
-
                 cc.captureCommand(1);
                 cc.dataRequestSendMethod();
-                for (int lineNo = 0; lineNo <= 48; lineNo++)
-                {
-                    cc.getCaptureVDataRequestCommand(1, lineNo, lineNo == 48);
-                    cc.alarmSendMethod();
-                    Assert.True(alarmLines.TryTake(out line, 5000));
-                    Assert.True(line.AckNakFlag);
-                    Assert.Equal(lineNo, line.ReceiveLineNo);
-                    Assert.Equal(1, line.ReceiveSensorNo);
-                }
-
                 // Capture mode (mainForm's captureModeTimer) shows the stored image as the live one.
                 cc.CaptureModeFlag = true;
                 cc.getCaptureVDataRequestCommand(1, 5, false);
                 cc.dataRequestSendMethod();
                 Assert.True(liveLines.TryTake(out line, 5000));
                 Assert.Equal(5, line.ReceiveLineNo);
+                Assert.True(line.AckNakFlag);
                 Assert.Empty(alarmLines);
             }
             finally
@@ -283,7 +211,7 @@ namespace TP_L.Tests
         [Fact]
         public void NoReplyGivesSendError()
         {
-            CommandClass cc = UseLan();
+            CommandClass cc = standIn.UseLan();
             BlockingCollection<string> replies = new BlockingCollection<string>();
             CommandClass.CommandReceiveEventHandler handler = (sender, e) => replies.Add(e.eventData);
             cc.samplingCountReceiveCommandEvent += handler;

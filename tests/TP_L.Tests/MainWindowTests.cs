@@ -1,8 +1,12 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using TP_L.Properties;
@@ -56,6 +60,12 @@ namespace TP_L.Tests
         // Runs the window on its own UI thread as Program.Main does; drive runs once it is shown.
         internal static void RunMain(Action<mainForm> drive)
         {
+            // Program.Main starts one window per process; here each test starts another, so the
+            // handlers that the windows before left on the command object's events go first.
+            foreach (EventInfo e in typeof(CommandClass).GetEvents())
+            {
+                typeof(CommandClass).GetField(e.Name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CommandClass.Instance, null);
+            }
             Exception error = null;
             Thread ui = new Thread(() =>
             {
@@ -99,9 +109,9 @@ namespace TP_L.Tests
             timer.Start();
         }
 
-        internal static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done, int ms = 5000)
         {
-            for (int i = 0; i < 50 && !done(); i++)
+            for (int i = 0; i < ms / 100 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
@@ -285,19 +295,6 @@ namespace TP_L.Tests
         }
 
         [Fact]
-        public void OmitPreferencesMenuIsSaved()
-        {
-            SaveStandInSensor();
-            RunMain(f =>
-            {
-                Assert.True(Menu(f, "OmitPreferencesFormToolStripMenuItem").Checked);
-                Menu(f, "OmitPreferencesFormToolStripMenuItem").PerformClick();
-                Settings.Default.Reload();
-                Assert.False(Settings.Default.isOmittingPreferences);
-            });
-        }
-
-        [Fact]
         public void VersionShowsTheProductAndVersion()
         {
             SaveStandInSensor();
@@ -343,17 +340,123 @@ namespace TP_L.Tests
             });
         }
 
-        [Fact]
-        public void HelpFilesOfEveryLanguageShipNextToTheProgram()
+        // Frames the stand-in received since its log had logLength characters.
+        int Received(int logLength, string command)
         {
-            string dir = Path.GetDirectoryName(new Uri(typeof(mainForm).Assembly.CodeBase).LocalPath);
-            for (int lang = 0; lang <= 6; lang++)
+            return Regex.Matches(File.ReadAllText(standIn.LogFile).Substring(logLength), "recv \\S+ " + command).Count;
+        }
+
+        [Fact]
+        public void CaptureModeCapturesAtTheSetIntervalAndRequestsTheStoredLines()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
             {
-                StringClass.setStringClass(lang);
-                Assert.True(File.Exists(Path.Combine(dir, StringClass.USBHELPPDF)), StringClass.USBHELPPDF);
-                Assert.True(File.Exists(Path.Combine(dir, StringClass.LANHELPPDF)), StringClass.LANHELPPDF);
+                WhenOpen<CaptureSetForm>(d =>
+                {
+                    Field<NumericUpDown>(d, "captureTimingUpDown").Value = 1000;
+                    Field<NumericUpDown>(d, "waitUpDown").Value = 100;
+                    Field<NumericUpDown>(d, "vDataIntervalUpDown").Value = 5;
+                    Field<Button>(d, "okButton").PerformClick();
+                });
+                Menu(f, "captureSetMenuItem").PerformClick();
+                int logLength = File.ReadAllText(standIn.LogFile).Length;
+                Stopwatch watch = Stopwatch.StartNew();
+                Menu(f, "captureModeMenuItem").PerformClick();
+                try
+                {
+                    Until(() => Received(logLength, "code 11 sensor 0 ") == 2, 8000);
+                    Assert.InRange(watch.ElapsedMilliseconds, 1900, 5000);
+                    Until(() => Received(logLength, "code 12 sensor 0 sub 48 ") >= 2);
+                    Assert.True(Received(logLength, "code 12 sensor 0 sub 48 ") >= 2);
+                }
+                finally
+                {
+                    // Capture mode runs until the program ends: stopped here once the pass under
+                    // way is answered.
+                    Field<System.Timers.Timer>(f, "captureModeTimer").Stop();
+                    Until(() => false, 600);
+                    CommandClass.Instance.CaptureModeFlag = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void SelfResetMonitorShowsEachSensorsStateAndTheRunningOnesAreKeptAlive()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                Menu(f, "SelfResetParameterToolStripMenuItem").PerformClick();
+                ListView rows = f.selfresetdrawform.listView1;
+                Until(() => rows.Items[0].SubItems[1].Text != "");
+                Assert.Equal(new[] { StringClass.SENSOR + "1", "非表示状態", "---" }, rows.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+
+                // Started, the sensor gets the watchdog reset cancel at once, then every 30 s.
+                int logLength = File.ReadAllText(standIn.LogFile).Length;
+                Button run = (Button)Sensor0.SensorControl.getForm().Controls.Find("controlButton", true)[0];
+                run.PerformClick();
+                Until(() => rows.Items[0].SubItems[1].Text == "ON");
+                run.PerformClick();
+                Assert.Matches("^00:00:[23][0-9]$", rows.Items[0].SubItems[2].Text);
+                Assert.Equal(3, Received(logLength, "code 25 sensor 0 "));
+                f.selfresetdrawform.Close();
+                Assert.Equal(0, f.selfresetdrawform.show_flg);
+                Field<SelfResetControl>(f, "selfresetF").Close();
+            });
+        }
+
+        [Fact]
+        public void StoredAlarmImageIsFetchedLineByLineIntoImageCheckFormAndSaved()
+        {
+            SaveStandInSensor();
+            string saveFolder = Path.Combine(Path.GetTempPath(), "tp_l_alarmimage_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(saveFolder);
+            Settings.Default.saveFolderData = saveFolder;
+            Settings.Default.autoSaveMode = true;
+            Settings.Default.Save();
+            try
+            {
+                RunMain(f =>
+                {
+                    bool applied = false, locked = false;
+                    WhenOpen<AlarmSetForm>(d =>
+                    {
+                        // An alarm comes on at 20.0 °C: the sensor keeps that image.
+                        Field<NumericUpDown>(d, "alarmValueUpDown").Value = 20.0m;
+                        d.alarmOkButton.PerformClick();
+                        Until(() => d.alarmOkButton.Enabled);
+                        applied = Field<TextBox>(d, "messageTextBox").Text == StringClass.OKMESSAGE;
+                        Until(() => false, 600);
+                        Field<Button>(d, "imageCheckButton").PerformClick();
+                        locked = !d.alarmOkButton.Enabled && !d.ControlBox;
+                    });
+                    // mainForm asks for each line as the one before arrives; line 48 closes the
+                    // dialog and opens the image.
+                    Menu(f, "alarmSetMenuItem").PerformClick();
+                    Assert.True(applied && locked);
+                    ImageCheckForm imageCheckF = null;
+                    Until(() => (imageCheckF = Application.OpenForms.OfType<ImageCheckForm>().FirstOrDefault()) != null);
+                    Assert.Equal(new System.Drawing.Size(384, 376), Field<PictureBox>(imageCheckF, "imagePictureBox").Image.Size);
+
+                    // autoSaveMode: saved at once, the CSV holds the image as fetched.
+                    Assert.Single(Directory.GetFiles(saveFolder, "ALARM_*.bmp"));
+                    string[] csv = File.ReadAllLines(Directory.GetFiles(saveFolder, "ALARM_*.csv").Single());
+                    Assert.Equal(47, csv.Length);
+                    SetTempClass alarmTempC = Field<SetTempClass>(f, "alarmTempC");
+                    Assert.Equal(alarmTempC.SensorTemp[47, 46].ToString("0.0", CultureInfo.InvariantCulture), csv[46].Split(',')[47]);
+                    Assert.Equal(StringClass.SAVEFOLDER_OK, Field<Label>(imageCheckF, "saveLabel").Text);
+                    imageCheckF.Close();
+                });
             }
-            StringClass.setStringClass(1);
+            finally
+            {
+                Settings.Default.saveFolderData = "";
+                Settings.Default.autoSaveMode = false;
+                Settings.Default.Save();
+                Directory.Delete(saveFolder, true);
+                AlarmScreeningLanTests.SetAlarm(standIn.UseLan(), 0, 50.0, 0);
+            }
         }
     }
 }

@@ -47,6 +47,21 @@ namespace TP_L.Tests
             StringClass.setStringClass(1);
         }
 
+        /// <summary>CommandClass over LAN to the stand-in, joined as SetInterfaceForm.applyButton_Click joins them.</summary>
+        public CommandClass UseLan()
+        {
+            LanClass tcpC = LanClass.Instance;
+            tcpC.PortNo = 50828;
+            CommandClass.Instance.SerialFlag = false;
+            CommunicationInterfaceClass communicationInterfaceC = tcpC;
+            communicationInterfaceC.SerialFlag = false;
+            communicationInterfaceC.open();
+            CommandClass cc = CommandClass.Instance;
+            cc.CommunicationInterfaceC = communicationInterfaceC;
+            cc.SendIPAddress = Address;
+            return cc;
+        }
+
         public void Dispose()
         {
             // Its socat ends with it.
