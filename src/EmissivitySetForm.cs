@@ -98,7 +98,7 @@ namespace TP_L
             {
                 setButtonBool(false);
                 // Both buttons stay disabled while the worker runs, so RunWorkerAsync is not
-                // started again while busy. The wait loop or the final step enables them again.
+                // started again while busy. The retry error or the final step enables them again.
                 cancelButton.Enabled = false;
                 emiSetBackgroundWorker.RunWorkerAsync();
             }
@@ -197,11 +197,10 @@ namespace TP_L
                     }
                     if (timeOut > 50)
                     {
+                        // The command is sent again below, so the buttons stay disabled.
                         del = () =>
                         {
                             emiMessageTextBox.Text = "TimeOut Error!";
-                            setButtonBool(true);
-                            cancelButton.Enabled = true;
                         };
                         ControlUtilClass.SafelyOperated(this, del);
                         resFlag = false;

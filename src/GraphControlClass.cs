@@ -24,8 +24,8 @@ namespace TP_L
         private static readonly object instanceLockobj = new object();
 
         /// <summary>
-        /// Guards setGraphData calls made from the timer thread. The save and reset paths read the
-        /// same arrays without taking this lock.
+        /// Guards the graph data and time arrays: the timer thread writes a whole tick under it, and
+        /// the save, reset and clear paths read or replace the arrays under it.
         /// </summary>
         private static readonly object graphLockobj = new object();
 
@@ -303,185 +303,189 @@ namespace TP_L
             int startX = 0, startY = 0, endX = 0, endY = 0;
             int graphFunction = 0;
 
-            // Every entry is sampled and stored under graphLockobj before drawing, so the newest
-            // value of each series is what GraphData[0] holds when the alarm and legend code below
-            // read it.
-            for (int i = 0; i < graphList.Count; i++)
-                {
-                sensorNo = ((GraphDataClass)graphList[i]).SensorNo;
-                startX = ((GraphDataClass)graphList[i]).GraphRect.Left;
-                startY = ((GraphDataClass)graphList[i]).GraphRect.Top;
-                endX = ((GraphDataClass)graphList[i]).GraphRect.Right;
-                endY = ((GraphDataClass)graphList[i]).GraphRect.Bottom;
-                graphFunction = ((GraphDataClass)graphList[i]).SelectFunction;
-                // Function codes select how one number is taken from the sensor frame. Unknown
-                // codes record 0 rather than failing.
-                switch (graphFunction)
-                {
-                    case GraphDataClass.SPOT:
-                        graphData = graphSpot(sensorNo, startX, startY);
-                        break;
-                    case GraphDataClass.AREAAVE:
-                        graphData = graphAve(sensorNo, startX, startY, endX, endY);
-                        break;
-                    case GraphDataClass.AREAMAX:
-                        graphData = graphMax(sensorNo, startX, startY, endX, endY);
-                        break;
-                    case GraphDataClass.AREAMIN:
-                        graphData = graphMin(sensorNo, startX, startY, endX, endY);
-                        break;
-                    case GraphDataClass.AREADELTA:
-                        graphData = graphAreaDelta(sensorNo, startX, startY, endX, endY, ((GraphDataClass)graphList[i]).SubSelectFunction, ((GraphDataClass)graphList[i]).AreaDeltaData);
-                        break;
-                    case GraphDataClass.TIMEDELTA:
-                        graphData = graphTimeDelta((GraphDataClass)graphList[i]);
-                        break;
-                    default:
-                        graphData = 0;
-                        break;
-                }
-
-
-                lock (graphLockobj)
-                {
-                    ((GraphDataClass)graphList[i]).setGraphData(graphData, maxRangeData, minRangeData);
-                }
-
-                //グラフを描画する
-                if (!graphImageF.getForm().IsDisposed)
-                {
-                    if (((GraphDataClass)graphList[i]).Visible)
-                    {
-                        grpen = new Pen(((GraphDataClass)graphList[i]).GraphColor, 3.0f);
-                        g.DrawLines(grpen, ((GraphDataClass)graphList[i]).GraphDataPoint);
-                    }
-                }
-
-
-                //タイムデルタのアラーム処理のみ別途
-                if (((GraphDataClass)graphList[i]).SelectFunction == GraphDataClass.TIMEDELTA)
-                {
-                    if (((GraphDataClass)graphList[i]).AlarmFlag)
-                    {
-                        bool bufFlag = true;
-                        // buf points at the series' own array after the next line, so writes to
-                        // buf update AlarmCountBool_TIMEDELTA in place. The array allocated here
-                        // is discarded.
-                        bool[] buf = new bool[((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA.Length];
-                        buf = ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA;
-
-                        //アラーム有りの場合
-                        if (((GraphDataClass)graphList[i]).HighLowFlag)
-                        {
-                            //上限温度アラーム
-                            if (((GraphDataClass)graphList[i]).AlarmValue <= ((GraphDataClass)graphList[i]).GraphData[0])
-                            {
-                                //アラーム処理
-                                buf[((GraphDataClass)graphList[i]).AlarmCount] = true;
-                            }
-                            else
-                            {
-                                buf[((GraphDataClass)graphList[i]).AlarmCount] = false;
-                            }
-
-                            //判定開始
-                            for (int j = 0; j < buf.Length; j++)
-                            {
-                                bufFlag &= buf[j];
-                            }
-                            //全ての判定が成立した場合
-                            if (bufFlag)
-                            {
-                                ((GraphDataClass)graphList[i]).AlarmRunFlag = true;
-                            }
-                            else
-                            {
-                                // Hysteresis: the alarm clears only when every slot is a miss. A
-                                // mixed window keeps the previous AlarmRunFlag.
-                                bufFlag = false;
-                                for (int j = 0; j < buf.Length; j++)
-                                {
-                                    bufFlag |= buf[j];
-                                }
-                                //全ての判定が成立しない場合
-                                if (!bufFlag)
-                                {
-                                    ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
-                                }
-                            }
-                            //千年クルクルを解除
-                            ((GraphDataClass)graphList[i]).AlarmCount++;
-                            // Wraps the ring position back to the first slot after the last one.
-                            if (((GraphDataClass)graphList[i]).AlarmCount >= buf.Length)
-                            {
-                                ((GraphDataClass)graphList[i]).AlarmCount = 0;
-                            }
-                        }
-                        else //下限温度アラーム
-                        {
-                            // The under-limit check is also inclusive: equal to AlarmValue counts
-                            // as a hit.
-                            if (((GraphDataClass)graphList[i]).AlarmValue >= ((GraphDataClass)graphList[i]).GraphData[0])
-                            {
-                                //アラーム処理
-                                buf[((GraphDataClass)graphList[i]).AlarmCount] = true;
-                            }
-                            else
-                            {
-                                buf[((GraphDataClass)graphList[i]).AlarmCount] = false;
-                            }
-
-                            //判定開始
-                            for (int j = 0; j < buf.Length; j++)
-                            {
-                                bufFlag &= buf[j];
-                            }
-                            //全ての判定が成立した場合
-                            if (bufFlag)
-                            {
-                                ((GraphDataClass)graphList[i]).AlarmRunFlag = true;
-                            }
-                            else
-                            {
-                                bufFlag = false;
-                                for (int j = 0; j < buf.Length; j++)
-                                {
-                                    bufFlag |= buf[j];
-                                }
-                                //全ての判定が成立しない場合
-                                if (!bufFlag)
-                                {
-                                    ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
-                                }
-                            }
-                            //千年クルクルを解除
-                            ((GraphDataClass)graphList[i]).AlarmCount++;
-                            if (((GraphDataClass)graphList[i]).AlarmCount >= buf.Length)
-                            {
-                                ((GraphDataClass)graphList[i]).AlarmCount = 0;
-                            }
-                        }
-                    }
-                    else
-                    { 
-                        //アラームフラグリセット
-                        ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
-                        //チャタ防止用カウンタをリセット
-                        for (int j = 0; j < ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA.Length; j++)
-                        {
-                            ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA[j] = false;
-                        }
-                        ((GraphDataClass)graphList[i]).AlarmCount = 0;
-                    }
-                }
-            }
-
-            //時刻データのリセット
-            for (int i = graphDataTime.Length - 1; i > 0; i--)
+            // Every entry is sampled and stored, and the time slot shifted, under graphLockobj,
+            // so a save, reset or clear never sees part of a tick. The newest value of each
+            // series is what GraphData[0] holds when the alarm and legend code below read it.
+            lock (graphLockobj)
             {
-                graphDataTime[i] = graphDataTime[i - 1];
+                for (int i = 0; i < graphList.Count; i++)
+                    {
+                    sensorNo = ((GraphDataClass)graphList[i]).SensorNo;
+                    startX = ((GraphDataClass)graphList[i]).GraphRect.Left;
+                    startY = ((GraphDataClass)graphList[i]).GraphRect.Top;
+                    endX = ((GraphDataClass)graphList[i]).GraphRect.Right;
+                    endY = ((GraphDataClass)graphList[i]).GraphRect.Bottom;
+                    graphFunction = ((GraphDataClass)graphList[i]).SelectFunction;
+                    // Function codes select how one number is taken from the sensor frame. Unknown
+                    // codes record 0 rather than failing.
+                    switch (graphFunction)
+                    {
+                        case GraphDataClass.SPOT:
+                            graphData = graphSpot(sensorNo, startX, startY);
+                            break;
+                        case GraphDataClass.AREAAVE:
+                            graphData = graphAve(sensorNo, startX, startY, endX, endY);
+                            break;
+                        case GraphDataClass.AREAMAX:
+                            graphData = graphMax(sensorNo, startX, startY, endX, endY);
+                            break;
+                        case GraphDataClass.AREAMIN:
+                            graphData = graphMin(sensorNo, startX, startY, endX, endY);
+                            break;
+                        case GraphDataClass.AREADELTA:
+                            graphData = graphAreaDelta(sensorNo, startX, startY, endX, endY, ((GraphDataClass)graphList[i]).SubSelectFunction, ((GraphDataClass)graphList[i]).AreaDeltaData);
+                            break;
+                        case GraphDataClass.TIMEDELTA:
+                            graphData = graphTimeDelta((GraphDataClass)graphList[i]);
+                            break;
+                        default:
+                            graphData = 0;
+                            break;
+                    }
+
+
+                    lock (graphLockobj)
+                    {
+                        ((GraphDataClass)graphList[i]).setGraphData(graphData, maxRangeData, minRangeData);
+                    }
+
+                    //グラフを描画する
+                    if (!graphImageF.getForm().IsDisposed)
+                    {
+                        if (((GraphDataClass)graphList[i]).Visible)
+                        {
+                            grpen = new Pen(((GraphDataClass)graphList[i]).GraphColor, 3.0f);
+                            g.DrawLines(grpen, ((GraphDataClass)graphList[i]).GraphDataPoint);
+                            grpen.Dispose();
+                        }
+                    }
+
+
+                    //タイムデルタのアラーム処理のみ別途
+                    if (((GraphDataClass)graphList[i]).SelectFunction == GraphDataClass.TIMEDELTA)
+                    {
+                        if (((GraphDataClass)graphList[i]).AlarmFlag)
+                        {
+                            bool bufFlag = true;
+                            // buf points at the series' own array after the next line, so writes to
+                            // buf update AlarmCountBool_TIMEDELTA in place. The array allocated here
+                            // is discarded.
+                            bool[] buf = new bool[((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA.Length];
+                            buf = ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA;
+
+                            //アラーム有りの場合
+                            if (((GraphDataClass)graphList[i]).HighLowFlag)
+                            {
+                                //上限温度アラーム
+                                if (((GraphDataClass)graphList[i]).AlarmValue <= ((GraphDataClass)graphList[i]).GraphData[0])
+                                {
+                                    //アラーム処理
+                                    buf[((GraphDataClass)graphList[i]).AlarmCount] = true;
+                                }
+                                else
+                                {
+                                    buf[((GraphDataClass)graphList[i]).AlarmCount] = false;
+                                }
+
+                                //判定開始
+                                for (int j = 0; j < buf.Length; j++)
+                                {
+                                    bufFlag &= buf[j];
+                                }
+                                //全ての判定が成立した場合
+                                if (bufFlag)
+                                {
+                                    ((GraphDataClass)graphList[i]).AlarmRunFlag = true;
+                                }
+                                else
+                                {
+                                    // Hysteresis: the alarm clears only when every slot is a miss. A
+                                    // mixed window keeps the previous AlarmRunFlag.
+                                    bufFlag = false;
+                                    for (int j = 0; j < buf.Length; j++)
+                                    {
+                                        bufFlag |= buf[j];
+                                    }
+                                    //全ての判定が成立しない場合
+                                    if (!bufFlag)
+                                    {
+                                        ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
+                                    }
+                                }
+                                //千年クルクルを解除
+                                ((GraphDataClass)graphList[i]).AlarmCount++;
+                                // Wraps the ring position back to the first slot after the last one.
+                                if (((GraphDataClass)graphList[i]).AlarmCount >= buf.Length)
+                                {
+                                    ((GraphDataClass)graphList[i]).AlarmCount = 0;
+                                }
+                            }
+                            else //下限温度アラーム
+                            {
+                                // The under-limit check is also inclusive: equal to AlarmValue counts
+                                // as a hit.
+                                if (((GraphDataClass)graphList[i]).AlarmValue >= ((GraphDataClass)graphList[i]).GraphData[0])
+                                {
+                                    //アラーム処理
+                                    buf[((GraphDataClass)graphList[i]).AlarmCount] = true;
+                                }
+                                else
+                                {
+                                    buf[((GraphDataClass)graphList[i]).AlarmCount] = false;
+                                }
+
+                                //判定開始
+                                for (int j = 0; j < buf.Length; j++)
+                                {
+                                    bufFlag &= buf[j];
+                                }
+                                //全ての判定が成立した場合
+                                if (bufFlag)
+                                {
+                                    ((GraphDataClass)graphList[i]).AlarmRunFlag = true;
+                                }
+                                else
+                                {
+                                    bufFlag = false;
+                                    for (int j = 0; j < buf.Length; j++)
+                                    {
+                                        bufFlag |= buf[j];
+                                    }
+                                    //全ての判定が成立しない場合
+                                    if (!bufFlag)
+                                    {
+                                        ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
+                                    }
+                                }
+                                //千年クルクルを解除
+                                ((GraphDataClass)graphList[i]).AlarmCount++;
+                                if (((GraphDataClass)graphList[i]).AlarmCount >= buf.Length)
+                                {
+                                    ((GraphDataClass)graphList[i]).AlarmCount = 0;
+                                }
+                            }
+                        }
+                        else
+                        { 
+                            //アラームフラグリセット
+                            ((GraphDataClass)graphList[i]).AlarmRunFlag = false;
+                            //チャタ防止用カウンタをリセット
+                            for (int j = 0; j < ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA.Length; j++)
+                            {
+                                ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA[j] = false;
+                            }
+                            ((GraphDataClass)graphList[i]).AlarmCount = 0;
+                        }
+                    }
+                }
+
+                //時刻データのリセット
+                for (int i = graphDataTime.Length - 1; i > 0; i--)
+                {
+                    graphDataTime[i] = graphDataTime[i - 1];
+                }
+                graphDataTime[0] = System.DateTime.Now;
             }
-            graphDataTime[0] = System.DateTime.Now;
 
             //グラフ描画用に時刻情報のセット
             graphImageF.setDateTime(graphDataTime);
@@ -518,6 +522,7 @@ namespace TP_L
                         // it stays consistent with the list and file numbering.
                         gNd.DrawString(StringClass.NoLabel + (i + 1) + " : " + ((GraphDataClass)graphList[i]).GraphData[0].ToString("0.0", StringClass.ci) + " " + StringClass.RANGEUNIT, fnt, br, 5, 15 + (16 * buf));
                         gNd.DrawLine(tpen, 7, 29 + (16 * buf), 35, 29 + (16 * buf));
+                        tpen.Dispose();
                         buf++;
 
                     }
@@ -530,6 +535,8 @@ namespace TP_L
                 graphImageF.setNowData(graphNowDataImage);
 
                 gNd.Dispose();
+                fnt.Dispose();
+                br.Dispose();
             }
 
 
@@ -564,6 +571,7 @@ namespace TP_L
 
 
             g.Dispose();
+            graphDataPictureBoxImage.Dispose();
         }
 
         #endregion
@@ -615,27 +623,30 @@ namespace TP_L
         //グラフデータリセットメソッド
         public void graphReset()
         {
-            // Disabling the timer does not stop an Elapsed call already running. The sleep gives
-            // such a call a short time to finish before the arrays are replaced.
+            // Disabling the timer does not stop an Elapsed call already running, and a frame may
+            // enable it again; the arrays are replaced under graphLockobj, which such a call holds.
             graphTimer.Enabled = false;
             Thread.Sleep(250);
 
             //グラフデータリセット
 
-            for (int j = 0; j < GRAPHDATAMAX; j++)
+            lock (graphLockobj)
             {
-                // default(DateTime) has Ticks == 0. The save code skips rows with zero ticks, so
-                // zeroed slots are left out of the files.
-                graphDataTime[j] = new DateTime();
-            }
+                for (int j = 0; j < GRAPHDATAMAX; j++)
+                {
+                    // default(DateTime) has Ticks == 0. The save code skips rows with zero ticks, so
+                    // zeroed slots are left out of the files.
+                    graphDataTime[j] = new DateTime();
+                }
 
-            //グラフデータレセッチ
-            graphImageF.setDateTime(graphDataTime);
-            for (int i = 0; i < graphList.Count; i++)
-            {
+                //グラフデータレセッチ
+                graphImageF.setDateTime(graphDataTime);
+                for (int i = 0; i < graphList.Count; i++)
+                {
 
-                ((GraphDataClass)graphList[i]).GraphData = new double[((GraphDataClass)graphList[i]).GraphData.Length];
-                ((GraphDataClass)graphList[i]).GraphDataPoint = new Point[((GraphDataClass)graphList[i]).GraphDataPoint.Length];
+                    ((GraphDataClass)graphList[i]).GraphData = new double[((GraphDataClass)graphList[i]).GraphData.Length];
+                    ((GraphDataClass)graphList[i]).GraphDataPoint = new Point[((GraphDataClass)graphList[i]).GraphDataPoint.Length];
+                }
             }
             //グラフデータ描画用
             Bitmap graphDataPictureBoxImage = new Bitmap(512, 256);
@@ -659,16 +670,19 @@ namespace TP_L
             graphTimer.Enabled = false;
             Thread.Sleep(250);
 
-            for (int j = 0; j < GRAPHDATAMAX; j++)
+            lock (graphLockobj)
             {
-                graphDataTime[j] = new DateTime();
+                for (int j = 0; j < GRAPHDATAMAX; j++)
+                {
+                    graphDataTime[j] = new DateTime();
+                }
+
+                //グラフデータレセッチ
+                graphImageF.setDateTime(graphDataTime);
+
+                //graphList初期化
+                graphList.Clear();
             }
-
-            //グラフデータレセッチ
-            graphImageF.setDateTime(graphDataTime);
-
-            //graphList初期化
-            graphList.Clear();
             //graphListView初期化
             graphListView.Items.Clear();
             //UI初期化
@@ -1255,27 +1269,30 @@ namespace TP_L
                     //グラフデータ
                     bufStr = null;
                     // Walks from the oldest slot to index 0 so that rows come out in time order.
-                    for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
+                    lock (graphLockobj)
                     {
-                        // Skips slots that were never filled (zero ticks), so a buffer that is not
-                        // yet full yields fewer rows.
-                        if (graphDataTime[i].Ticks !=0)
+                        for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
                         {
-                            bufStr = null;
-                            //カラムCnt
-                            bufStr = graphDataTime[i].ToString() + ",";
-
-                            for (int j = 0; j < graphList.Count; j++)
+                            // Skips slots that were never filled (zero ticks), so a buffer that is not
+                            // yet full yields fewer rows.
+                            if (graphDataTime[i].Ticks !=0)
                             {
-                                //小数点第1位までの四捨五入データを記録
-                                bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + ",";
+                                bufStr = null;
+                                //カラムCnt
+                                bufStr = graphDataTime[i].ToString() + ",";
+
+                                for (int j = 0; j < graphList.Count; j++)
+                                {
+                                    //小数点第1位までの四捨五入データを記録
+                                    bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + ",";
+                                }
+                                //終末の余分な「，」除去
+                                bufStr = bufStr.Remove(bufStr.Length - 1);
+
+                                sw.WriteLine(bufStr);
                             }
-                            //終末の余分な「，」除去
-                            bufStr = bufStr.Remove(bufStr.Length - 1);
 
-                            sw.WriteLine(bufStr);
                         }
-
                     }
 
                     //close処理
@@ -1294,7 +1311,20 @@ namespace TP_L
                 {
                     //StreamWriter
                     //ファイル新規生成
-                    sw = new StreamWriter(graphDataSaveFileDialog.FileName, false, Encoding.Default);
+                    try
+                    {
+                        sw = new StreamWriter(graphDataSaveFileDialog.FileName, false, Encoding.Default);
+                    }
+                    catch (IOException e)
+                    {
+                        MessageBox.Show(e.Message);
+                        return;
+                    }
+                    catch
+                    {
+                        MessageBox.Show("save error!");
+                        return;
+                    }
 
 
 
@@ -1391,23 +1421,26 @@ namespace TP_L
 
                     //グラフデータ
                     bufStr = null;
-                    for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
+                    lock (graphLockobj)
                     {
-                        if (graphDataTime[i].Ticks != 0)
+                        for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
                         {
-                            bufStr = null;
-                            //カラムCnt
-                            bufStr = graphDataTime[i].ToString() + "\t";
-
-                            for (int j = 0; j < graphList.Count; j++)
+                            if (graphDataTime[i].Ticks != 0)
                             {
-                                //小数点第1位までの四捨五入データを記録
-                                bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + "\t";
-                            }
-                            //終末の余分な「\t」除去
-                            bufStr = bufStr.Remove(bufStr.Length - 1);
+                                bufStr = null;
+                                //カラムCnt
+                                bufStr = graphDataTime[i].ToString() + "\t";
 
-                            sw.WriteLine(bufStr);
+                                for (int j = 0; j < graphList.Count; j++)
+                                {
+                                    //小数点第1位までの四捨五入データを記録
+                                    bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + "\t";
+                                }
+                                //終末の余分な「\t」除去
+                                bufStr = bufStr.Remove(bufStr.Length - 1);
+
+                                sw.WriteLine(bufStr);
+                            }
                         }
                     }
 
@@ -1548,25 +1581,28 @@ namespace TP_L
 
                 //グラフデータ
                 bufStr = null;
-                for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
+                lock (graphLockobj)
                 {
-                    if (graphDataTime[i].Ticks != 0)
+                    for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
                     {
-                        bufStr = null;
-                        //カラムCnt
-                        bufStr = graphDataTime[i].ToString() + ",";
-
-                        for (int j = 0; j < graphList.Count; j++)
+                        if (graphDataTime[i].Ticks != 0)
                         {
-                            //小数点第1位までの四捨五入データを記録
-                            bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + ",";
+                            bufStr = null;
+                            //カラムCnt
+                            bufStr = graphDataTime[i].ToString() + ",";
+
+                            for (int j = 0; j < graphList.Count; j++)
+                            {
+                                //小数点第1位までの四捨五入データを記録
+                                bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + ",";
+                            }
+                            //終末の余分な「，」除去
+                            bufStr = bufStr.Remove(bufStr.Length - 1);
+
+                            sw.WriteLine(bufStr);
                         }
-                        //終末の余分な「，」除去
-                        bufStr = bufStr.Remove(bufStr.Length - 1);
 
-                        sw.WriteLine(bufStr);
                     }
-
                 }
 
                 //close処理
@@ -1577,7 +1613,20 @@ namespace TP_L
             {
                 //StreamWriter
                 //ファイル新規生成
-                sw = new StreamWriter(saveFolder + "\\" + inStr + "_graphData.txt", false, Encoding.Default);
+                try
+                {
+                    sw = new StreamWriter(saveFolder + "\\" + inStr + "_graphData.txt", false, Encoding.Default);
+                }
+                catch (IOException e)
+                {
+                    MessageBox.Show(e.Message);
+                    return;
+                }
+                catch
+                {
+                    MessageBox.Show("save error!");
+                    return;
+                }
 
 
 
@@ -1673,23 +1722,26 @@ namespace TP_L
 
                 //グラフデータ
                 bufStr = null;
-                for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
+                lock (graphLockobj)
                 {
-                    if (graphDataTime[i].Ticks != 0)
+                    for (int i = GRAPHDATAMAX - 1; i >= 0; i--)
                     {
-                        bufStr = null;
-                        //カラムCnt
-                        bufStr = graphDataTime[i].ToString() + "\t";
-
-                        for (int j = 0; j < graphList.Count; j++)
+                        if (graphDataTime[i].Ticks != 0)
                         {
-                            //小数点第1位までの四捨五入データを記録
-                            bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + "\t";
-                        }
-                        //終末の余分な「\t」除去
-                        bufStr = bufStr.Remove(bufStr.Length - 1);
+                            bufStr = null;
+                            //カラムCnt
+                            bufStr = graphDataTime[i].ToString() + "\t";
 
-                        sw.WriteLine(bufStr);
+                            for (int j = 0; j < graphList.Count; j++)
+                            {
+                                //小数点第1位までの四捨五入データを記録
+                                bufStr += (Math.Round(((GraphDataClass)graphList[j]).GraphData[i], 1)).ToString("0.0", StringClass.ci) + "\t";
+                            }
+                            //終末の余分な「\t」除去
+                            bufStr = bufStr.Remove(bufStr.Length - 1);
+
+                            sw.WriteLine(bufStr);
+                        }
                     }
                 }
 

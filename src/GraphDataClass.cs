@@ -241,7 +241,7 @@ namespace TP_L {
 			// グラフデータポイントを初期化
 			// 最大値を設定（Yについて）。
 			for (int j = 0; j < graphDataPoint.GetLength(0); j++) {
-				graphDataPoint[j].Y = GRAPHMAXWIDTH-1;
+				graphDataPoint[j].Y = GRAPHMAXHEIGHT-1;
 			}
 		}
 

@@ -195,8 +195,12 @@ namespace TP_L {
          */
         public void setImage(Bitmap inBitmap) {
             // The box gets its own copy, so the caller may go on drawing into or disposing its
-            // bitmap.
+            // bitmap. The copy shown before is disposed.
+            Image oldImage = thermoImageBox.Image;
             thermoImageBox.Image = (Bitmap)inBitmap.Clone();
+            if (oldImage != null) {
+                oldImage.Dispose();
+            }
         }
 
         /**

@@ -60,8 +60,7 @@ namespace TP_L
 				// Labels are one-based, so SensorNo 0 is shown with 1.
 				this.sensorComboBox.Items.Add(StringClass.SENSOR + (((SensorDataClass)sensorArrayList[j]).SensorNo + 1).ToString());
 			}
-			// With an empty list nothing is selected. Both click handlers index the list by
-			// SelectedIndex, so they need at least one sensor.
+			// With an empty list nothing is selected, and both click handlers then return.
 			if(sensorArrayList.Count != 0)
 			{
 				this.sensorComboBox.SelectedIndex = 0;
@@ -123,6 +122,11 @@ namespace TP_L
 
 		private void checkButton_Click(object sender, System.EventArgs e)
 		{
+			// The window opens with no sensor registered too; then there is nothing to send.
+			if(this.sensorComboBox.SelectedIndex < 0)
+			{
+				return;
+			}
 			// SensorNo is cast to byte, so only sensor numbers 0–255 arrive unchanged.
 			byte sensorNo  =  (byte)((SensorDataClass)sensorArrayList[this.sensorComboBox.SelectedIndex]).SensorNo;
 			byte Ctl_CD = 0;
@@ -151,6 +155,10 @@ namespace TP_L
 
 		private void SelfResetSetButton_Click(object sender, System.EventArgs e)
 		{
+			if(this.sensorComboBox.SelectedIndex < 0)
+			{
+				return;
+			}
 			byte sensorNo = (byte)((SensorDataClass)sensorArrayList[this.sensorComboBox.SelectedIndex]).SensorNo;
 			byte Ctl_CD = 1;
 

@@ -258,10 +258,16 @@ namespace TP_L
                     }
                 }
             };
-            // The update runs on a thread-pool thread via BeginInvoke, not on the UI thread, and
-            // the result is never awaited; setTempData returns before the sensor is updated, and
-            // updates from several events may run at the same time on the same sensor.
-            inv.BeginInvoke(null, null);
+            // The update runs on a thread-pool thread, not on the UI thread, and the result is
+            // never awaited; setTempData returns before the sensor is updated. The updates of one
+            // sensor run one after another, in the order the lines arrived.
+            if (workSdc != null)
+            {
+                lock (workSdc)
+                {
+                    workSdc.UpdateTask = workSdc.UpdateTask.ContinueWith(delegate { inv(); }, System.Threading.Tasks.TaskScheduler.Default);
+                }
+            }
         }
 
 

@@ -498,7 +498,7 @@ namespace TP_L
         }
         public double NowscOffsetValue
         {
-            get { return now_OffsetValue; }
+            get { return now_scOffsetValue; }
         }
 
         public double ExMaxTempValue
@@ -675,6 +675,9 @@ namespace TP_L
         public SaveDel FrameSvaeDel = null;
 
         private bool alphaFlag = false;
+
+        /// <summary>The last update SensorListClass.setTempData queued for this sensor; the next runs after it.</summary>
+        public System.Threading.Tasks.Task UpdateTask = System.Threading.Tasks.Task.FromResult(0);
 
         //コンストラクタ
         public SensorDataClass(int xsize, int ysize,
@@ -928,11 +931,12 @@ namespace TP_L
                             rgb[4 * (x + y * xMax) + 3] = (byte)(255);
                         }
                     }
-                    // This check runs after the alphaFlag block and overwrites its alpha whenever
-                    // transFlag is off.
+                    // This check runs after the alphaFlag block; with transFlag off it keeps the
+                    // alpha that block set.
                     if (!transFlag)//透明化だめ
                     {
-                        rgb[4 * (x + y * xMax) + 3] = (byte)(255);
+                        if (!alphaFlag)
+                            rgb[4 * (x + y * xMax) + 3] = (byte)(255);
                     }
                     else
                     {
@@ -2202,7 +2206,9 @@ namespace TP_L
         {
             // new Bitmap(w, h) is 32 bits per pixel ARGB. Its memory order is B, G, R, A, which
             // matches the 4-byte layout built by the callers. The stride is then width*4, so the
-            // copy length equals the array length.
+            // copy length equals the array length. The previous frame's bitmap is disposed once
+            // this one is built.
+            Bitmap oldBmp = sensorBmp;
             sensorBmp = new Bitmap(width, height);
             System.Drawing.Imaging.BitmapData bmpData = sensorBmp.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadWrite, sensorBmp.PixelFormat);
             IntPtr ptr = bmpData.Scan0;
@@ -2211,6 +2217,10 @@ namespace TP_L
             // bytes, or Marshal.Copy throws.
             System.Runtime.InteropServices.Marshal.Copy(inRgb, 0, ptr, cnt);
             sensorBmp.UnlockBits(bmpData);
+            if (oldBmp != null)
+            {
+                oldBmp.Dispose();
+            }
         }
 
         // 受信データを温度に変換し、それぞれの温度配列、ブラック温度データ配列を作成する
@@ -2321,24 +2331,24 @@ namespace TP_L
                     switch (rotNo)     
                     {
                         case 0:
-                            stability_L[inLineNo - 1] = CalculateTemp(sTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(eTemp);
+                            stability_L[inLineNo - 1] = sTemp;
+                            stability_R[inLineNo - 1] = eTemp;
                             break;
                         case 1:
-                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(sTemp);
-                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(eTemp);
+                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = sTemp;
+                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = eTemp;
                             break;
                         case 2:
-                            stability_L[inLineNo - 1] = CalculateTemp(eTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(sTemp);
+                            stability_L[inLineNo - 1] = eTemp;
+                            stability_R[inLineNo - 1] = sTemp;
                             break;
                         case 3:
-                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(eTemp);
-                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(sTemp);
+                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = eTemp;
+                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = sTemp;
                             break;
                         default:
-                            stability_L[inLineNo - 1] = CalculateTemp(sTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(eTemp);
+                            stability_L[inLineNo - 1] = sTemp;
+                            stability_R[inLineNo - 1] = eTemp;
                             break;
                     }
                 }
@@ -3206,6 +3216,9 @@ namespace TP_L
             now_AlarmMode = 2;//screening                 
             setBmp();
 
+            // The sensor gives its max position unturned; sensorTemp is stored turned by rotNo.
+            int maxTempX = (rotNo == 2 || rotNo == 3) ? sensorTemp.GetLength(0) - 1 - measurementMax_X : measurementMax_X;
+            int maxTempY = (rotNo == 1 || rotNo == 3) ? sensorTemp.GetLength(1) - 1 - measurementMax_Y : measurementMax_Y;
             if ((TP_L.Properties.Settings.Default.screeningSaveFlag) && (saveFlag))
             {
                 // The screening save runs once per trigger pulse. screeningExTriggerFlg is cleared
@@ -3246,7 +3259,7 @@ namespace TP_L
                         scDataSave(sensorNo, bt1, bt2, StringClass.NoLabel + (sensorNo + 1), sc_OnOFFFlg, sc_AlarmFlg, sc_MovingAverageFrequency, sc_WarningTEMPValue, sc_StandardSetValue,
                         sc_MeasurementMaxValue, sc_MovingAvereageValue, sc_Algorithm, sc_FrameDataOutputFrequency, sc_ExternalTriggerDataFlg, sc_AverageTableData,
                         0/*拡張してるけど使ってない*/, measurementMax_X, measurementMax_Y, inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetValue,
-                        oldSCAverage, sensorTemp[measurementMax_X, measurementMax_Y], exMaxTempX, exMaxTempY);
+                        oldSCAverage, sensorTemp[maxTempX, maxTempY], exMaxTempX, exMaxTempY);
                     }
                 }
             }
@@ -3261,7 +3274,7 @@ namespace TP_L
                     {
                         scRuisekiSave(sensorNo, false, false, StringClass.NoLabel + (sensorNo + 1), sc_OnOFFFlg, sc_AlarmFlg, sc_MovingAverageFrequency, sc_WarningTEMPValue, sc_StandardSetValue,
                         sc_MeasurementMaxValue, sc_MovingAvereageValue, sc_Algorithm, sc_FrameDataOutputFrequency, sc_ExternalTriggerDataFlg, sc_AverageTableData,
-                        0/*拡張してるけど使ってない*/, measurementMax_X, measurementMax_Y, inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetValue, oldSCAverage, sensorTemp[measurementMax_X, measurementMax_Y], exMaxTempX, exMaxTempY);
+                        0/*拡張してるけど使ってない*/, measurementMax_X, measurementMax_Y, inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetValue, oldSCAverage, sensorTemp[maxTempX, maxTempY], exMaxTempX, exMaxTempY);
                     }
                 }
             }

@@ -96,7 +96,12 @@ namespace TP_L
                                 if (serialReceiveData[1] == 99)
                                     {
                                     //serialReceiveDataの２バイトまで読み込んだから２からはじめ残り
-                                    serial.Read(serialReceiveData, 2, serialReceiveData.Length - 2); 
+                                    // Read returns what is buffered, which after skipped bytes can
+                                    // be less than the rest of the frame, so it reads until full.
+                                    for (int readCount = 2; readCount < serialReceiveData.Length; )
+                                        {
+                                        readCount += serial.Read(serialReceiveData, readCount, serialReceiveData.Length - readCount);
+                                        }
                                     ReceiveEventArgs e1 = new ReceiveEventArgs(serialReceiveData);
                                     OnReceiveEvent(this, e1);
                                     // The error flag is cleared only after a full frame has been
@@ -168,6 +173,11 @@ namespace TP_L
                 // on a healthy port does nothing.
                 if (serial == null || ReceiveErrFlg == true)
                     {
+                    // The port of an earlier open is closed first, so the same port can open again.
+                    if (serial != null && serial.IsOpen)
+                        {
+                        serial.Close();
+                        }
                     this.ReceiveErrFlg = false;
                     serial = new SerialPort(this.portname);
                     serial.BaudRate = this.baudrate;
@@ -233,14 +243,14 @@ namespace TP_L
                     return false; 
                 } //null参照
 
-            // When the port exists but is closed, nothing is written and true is still returned.
+            // When the port exists but is closed, nothing is written and false is returned.
             if (serial.IsOpen)
                 {
                 try { serial.Write(sendData, 0, sendData.Length); }  //念のためここでダブルチェック
                 catch (System.IO.IOException excpt) { errorMessage = excpt.Message; return false; }
 
                 }
-            return true;
+            return serial.IsOpen;
             }
 
         /// <summary>

@@ -260,7 +260,8 @@ namespace TP_L
             {
                 // Disables Apply and Cancel while searching. This keeps a second click from
                 // calling RunWorkerAsync on a busy worker. The controls are re-enabled only on the
-                // "No Port!" path, because success closes the form.
+                // "No Port!" path and when the found port fails to open, because success closes
+                // the form.
                 setButton(false);
                 if (Visible)
                 {
@@ -295,10 +296,16 @@ namespace TP_L
                 try
                 {
                     // The port name is saved before open() is attempted, so it stays saved even if
-                    // opening fails. The form closes only when open() returns without throwing.
+                    // opening fails. open() shows its own error; the form closes only when the port
+                    // opened, and otherwise stays open with no interface for another choice.
                     Settings.Default.comport = selectComName;
                     Settings.Default.Save();
                     communicationInterfaceC.open();
+                    if (serialC.ReceiveErrFlg)
+                    {
+                        communicationInterfaceC = null;
+                        return;
+                    }
                     Close();
                 }
                 catch
@@ -417,6 +424,10 @@ namespace TP_L
                         Settings.Default.comport = selectComName;
                         Settings.Default.Save();
                         communicationInterfaceC.open();
+                        if (serialC.ReceiveErrFlg)
+                        {
+                            communicationInterfaceC = null;
+                        }
                     }
                     catch
                     {
@@ -424,6 +435,12 @@ namespace TP_L
                 };
                 ControlUtilClass.SafelyOperated(this, method);
                 serialBackgroundWorker.Dispose();
+                // When the port failed to open (open() shows why), the form stays for another try.
+                if (communicationInterfaceC == null)
+                {
+                    setButton(true);
+                    return;
+                }
                 Close();
             }
             else
@@ -465,6 +482,12 @@ namespace TP_L
                     Settings.Default.comport = selectComName;
                     Settings.Default.Save();
                     communicationInterfaceC.open();
+                    if (serialC.ReceiveErrFlg)
+                    {
+                        communicationInterfaceC = null;
+                        setButton(true);
+                        return;
+                    }
                 }
                 catch
                 {

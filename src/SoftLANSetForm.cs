@@ -158,7 +158,7 @@ namespace TP_L
         /// ipTextBox動的正誤チェック-3
         /// 1サイクル目にチェックされないがテキストボックスに入力された値が正当かどうかチェック
         /// </summary>
-        private void sensorIpCTextBox_TextChanged(object sender, EventArgs e)
+        private void sensorIpCTextBox_Leave(object sender, EventArgs e)
         {
             try
             {
@@ -295,8 +295,8 @@ namespace TP_L
             int dControl;
 
             // SensorNo is stored zero-based, so up-down 1 becomes 0. The octet boxes are kept to
-            // digits by keyCheck. The Leave and TextChanged handlers reset text outside 0–255, or
-            // text that does not parse, to a default.
+            // digits by keyCheck. The Leave handlers reset text outside 0–255, or text that does
+            // not parse, to a default.
             SensorIPClass sensorIP = new SensorIPClass((int)sensorNoUpDown.Value-1,
                                                         IPAddress.Parse(sensorIpATextBox.Text +'.'+ sensorIpBTextBox.Text +'.'+ 
                                                         sensorIpCTextBox.Text +'.'+ sensorIpDTextBox.Text),

@@ -25,7 +25,9 @@ namespace TP_L
             int newX = 0;
             int newY = 0;
 
-            // The font is rebuilt on every call so inFontSize takes effect.
+            // The font is rebuilt on every call so inFontSize takes effect; the one before is
+            // disposed.
+            drawFont.Dispose();
             drawFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
 
             // A point past the bitmap's right or bottom edge draws nothing; a negative point still
@@ -242,6 +244,7 @@ namespace TP_L
                 picGraphics.FillPolygon(sb, myPoints);
 
                 // The inner triangle is 4 px in from the outer, which leaves a white border.
+                sb.Dispose();
                 sb = new SolidBrush(inPolygonColor);
 
                 myPoints[0].X = inX;
@@ -263,6 +266,7 @@ namespace TP_L
 
                 picGraphics.FillPolygon(sb, myPoints);
 
+                sb.Dispose();
                 sb = new SolidBrush(inPolygonColor);
 
                 myPoints[0].X = inX;

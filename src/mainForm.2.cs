@@ -399,27 +399,39 @@ namespace TP_L
         /// <summary>
         /// The timer raises this event on a thread-pool thread. Each sensor is captured in turn: a
         /// capture command, a pause of wait ms, and then requests for lines 0 through 48 inclusive
-        /// (49 requests), each followed by a pause of vDataInterval ms.
+        /// (49 requests), each followed by a pause of vDataInterval ms. A tick that comes while a
+        /// pass still runs is skipped, so passes never share the command object.
         /// </summary>
         private void captureModeTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            for (int j = 0; j < sensorListC.getEntrySensorCount(); j++)
+            if (System.Threading.Interlocked.CompareExchange(ref captureModeBusy, 1, 0) != 0)
             {
-                 SensorDataClass workSensorDataC = sensorListC.getSensorDataIndex(j);
-                commandC.captureCommand((byte)(workSensorDataC.SensorNo));
-                // SendIPAddress is set after the capture command is built but before it is sent.
-                // The send uses the address of this sensor.
-                commandC.SendIPAddress = workSensorDataC.SensorIP;
-                commandC.dataRequestSendMethod();
-                System.Threading.Thread.Sleep(wait);
-                // A full pass blocks for about wait + 49 * vDataInterval ms per sensor. A pass can
-                // therefore still be running when the next interval elapses.
-                for (int i = 0; i <= 48; i++)
+                return;
+            }
+            try
+            {
+                for (int j = 0; j < sensorListC.getEntrySensorCount(); j++)
                 {
-                    commandC.getCaptureVDataRequestCommand((byte)(workSensorDataC.SensorNo), i, false);
+                     SensorDataClass workSensorDataC = sensorListC.getSensorDataIndex(j);
+                    commandC.captureCommand((byte)(workSensorDataC.SensorNo));
+                    // SendIPAddress is set after the capture command is built but before it is sent.
+                    // The send uses the address of this sensor.
+                    commandC.SendIPAddress = workSensorDataC.SensorIP;
                     commandC.dataRequestSendMethod();
-                    System.Threading.Thread.Sleep(vDataInterval);
+                    System.Threading.Thread.Sleep(wait);
+                    // A full pass blocks for about wait + 49 * vDataInterval ms per sensor. A pass can
+                    // therefore still be running when the next interval elapses.
+                    for (int i = 0; i <= 48; i++)
+                    {
+                        commandC.getCaptureVDataRequestCommand((byte)(workSensorDataC.SensorNo), i, false);
+                        commandC.dataRequestSendMethod();
+                        System.Threading.Thread.Sleep(vDataInterval);
+                    }
                 }
+            }
+            finally
+            {
+                captureModeBusy = 0;
             }
         }
         #endregion
@@ -446,6 +458,10 @@ namespace TP_L
             haniwa.Image = pictrue;
             ha.Controls.Add(haniwa);
             ha.ShowDialog();
+            ha.Dispose();
+            g.Dispose();
+            pen.Dispose();
+            pictrue.Dispose();
         }
         #endregion
 

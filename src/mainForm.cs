@@ -78,6 +78,8 @@ namespace TP_L
         private ToolStripMenuItem beepMenuItem;
         private ToolStripMenuItem captureModeMenuItem;
         private System.Timers.Timer captureModeTimer = new System.Timers.Timer(3000);
+        // 1 while a capture pass runs; a tick that comes meanwhile is skipped.
+        private int captureModeBusy = 0;
         private ToolStripMenuItem autoSaveMenuItem;
         private int captureTiming = 3000;
         private ToolStripMenuItem captureSetMenuItem;
@@ -667,6 +669,7 @@ namespace TP_L
                 saveF.FrameSaveButton.Visible = true;
             }
             saveF.ShowDialog();
+            saveF.Dispose();
         }
 
         /// <summary>
