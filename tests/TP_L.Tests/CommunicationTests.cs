@@ -1,8 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TP_L.Tests
@@ -148,6 +151,103 @@ namespace TP_L.Tests
                 cc.exyReceiveCommandEvent -= exyHandler;
                 cc.dataReceiveEvent -= dataHandler;
                 serialC.close();
+            }
+        }
+
+        /// <summary>Answers as a sensor does, but leaves the first table part unanswered.</summary>
+        class FirstTablePartLost : DialogsIssue6Tests.EchoTransport
+        {
+            public int TableParts;
+
+            public override bool send(byte[] inBytes)
+            {
+                return inBytes[2] == 64 && TableParts++ == 0 || base.send(inBytes);
+            }
+        }
+
+        [Fact]
+        public void EmissivityDialogKeepsItsButtonsOffWhileATablePartIsSentAgain()
+        {
+            CommandClass cc = CommandClass.Instance;
+            CommunicationInterfaceClass savedInterface = cc.CommunicationInterfaceC;
+            FirstTablePartLost transport = new FirstTablePartLost();
+            cc.SerialFlag = false;
+            cc.CommunicationInterfaceC = transport;
+            cc.ReceiveFlag[64] = false;
+            EmissivitySetForm form = new EmissivitySetForm();
+            form.SensorArrayList = new ArrayList { new SensorDataClass(48, 47, new ArrayList()) { SensorIP = IPAddress.Loopback } };
+            try
+            {
+                form.Show();
+                TextBox message = (TextBox)form.Controls.Find("emiMessageTextBox", true)[0];
+                form.emissivitySetButton.PerformClick();
+                // The lost part times out after about 5 s and is sent again; the other 47 follow.
+                bool enabledMidRun = false;
+                MainWindowTests.Until(() =>
+                {
+                    enabledMidRun |= form.emissivitySetButton.Enabled && message.Text != "All Set OK!";
+                    return message.Text == "All Set OK!";
+                }, 20000);
+                Assert.Equal("All Set OK!", message.Text);
+                Assert.Equal(48 + 1, transport.TableParts);
+                Assert.False(enabledMidRun);
+            }
+            finally
+            {
+                form.Close();
+                cc.CommunicationInterfaceC = savedInterface;
+            }
+        }
+
+        [Fact]
+        public void SerialFrameAfterStrayBytesIsTakenWhole()
+        {
+            // A pseudo-terminal pair of its own: what the test writes at one end is what a sensor
+            // sends to the port at the other.
+            string port = "/dev/ttyUSB9";
+            string peer = Path.Combine(Path.GetTempPath(), "tp_l_peer_" + Process.GetCurrentProcess().Id);
+            ProcessStartInfo info = new ProcessStartInfo("socat", "PTY,link=" + port + ",raw,echo=0 PTY,link=" + peer + ",raw,echo=0");
+            info.UseShellExecute = false;
+            info.EnvironmentVariables.Remove("LD_PRELOAD");
+            Process socat = Process.Start(info);
+            SerialClass serialC = SerialClass.Instance;
+            BlockingCollection<byte[]> frames = new BlockingCollection<byte[]>();
+            CommunicationInterfaceClass.ReceiveEventHandler handler = (sender, e) => frames.Add((byte[])e.ReceiveData.Clone());
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(port) && File.Exists(peer)); i++) Thread.Sleep(100);
+                serialC.Portname = port;
+                serialC.Baudrate = 115200;
+                serialC.open();
+                serialC.receiveEvent += handler;
+                byte[] frame = new byte[200];
+                for (int i = 2; i < 200; i++) frame[i] = (byte)(i % 100);
+                frame[0] = 127;
+                frame[1] = 99;
+                byte[] received;
+                using (FileStream sensor = new FileStream(peer, FileMode.Open, FileAccess.Write))
+                {
+                    // A whole frame once the port is read, then ten stray bytes and the frame
+                    // again, whose last ten bytes come a little later.
+                    sensor.Write(frame, 0, 200);
+                    sensor.Flush();
+                    Assert.True(frames.TryTake(out received, 5000), "no frame");
+                    sensor.Write(new byte[10], 0, 10);
+                    sensor.Write(frame, 0, 190);
+                    sensor.Flush();
+                    Thread.Sleep(500);
+                    sensor.Write(frame, 190, 10);
+                    sensor.Flush();
+                    Assert.True(frames.TryTake(out received, 5000), "no frame");
+                    Assert.Equal(frame, received);
+                }
+            }
+            finally
+            {
+                serialC.receiveEvent -= handler;
+                serialC.close();
+                socat.Kill();
+                socat.WaitForExit();
             }
         }
 

@@ -14,7 +14,7 @@ namespace TP_L.Tests
         /// A transport that answers each frame as a sensor does, from another thread as the
         /// receive thread does: the same code, sensor no and sub with ACK.
         /// </summary>
-        private class EchoTransport : CommunicationInterfaceClass
+        internal class EchoTransport : CommunicationInterfaceClass
         {
             public ArrayList Sent = new ArrayList();
 
@@ -46,6 +46,9 @@ namespace TP_L.Tests
                 debugFormControlC.Show();
                 EngineeringForm engineerF = openForm<EngineeringForm>();
                 find<NumericUpDown>(engineerF, "sensorNoUpDown").Value = 2;
+                // Transmit before any list was built sends nothing.
+                find<Button>(engineerF, "transmitButton").PerformClick();
+                Assert.Empty(transport.Sent);
 
                 // The command dialog: a firmware request (0x24) for the chosen sensor.
                 CommandSetForm commandSetF = null;

@@ -195,6 +195,10 @@ namespace TP_L.Tests
                 Assert.Same(s.CurrentColorBar, find<Button>(tile, "colorButton").BackgroundImage);
                 v.Feed(s, hot);
                 Assert.Equal(White, pixel(tile, 84, 164));
+                // The frame shown before is released when the next one comes.
+                Image shown = find<PictureBox>(tile, "thermoImageBox").Image;
+                v.Feed(s, hot);
+                Assert.Throws<ArgumentException>(() => shown.Width);
                 Assert.Equal("X:0,Y:0 25.0" + StringClass.RANGEUNIT, find<TextBox>(tile, "messageTextBox").Text);
                 click(tile, 40, 40);
                 Assert.StartsWith("X:40,Y:40 ", find<TextBox>(tile, "messageTextBox").Text);

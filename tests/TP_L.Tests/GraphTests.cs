@@ -246,6 +246,12 @@ namespace TP_L.Tests
                 Assert.Equal(new[] { StringClass.TEMPERATURE_UNIT + ":" + StringClass.CELSIUS_C, "", StringClass.NoLabel + "1" }, lines.Take(3));
                 Assert.Contains("Time," + StringClass.NoLabel + "1,", lines);
                 Assert.EndsWith(",26.8", lines.Last());
+
+                // A TXT file that cannot be written (a folder of that name) shows why.
+                Settings.Default.softDecimal = 1;
+                Directory.CreateDirectory(Path.Combine(g.SaveFolder, "graphData.txt"));
+                inDialog(w, "graphSaveMenuItem", d => ((Button)d.AcceptButton).PerformClick());
+                Assert.Equal(1, messages);
             }
         }
 

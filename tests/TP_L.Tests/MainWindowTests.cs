@@ -295,6 +295,37 @@ namespace TP_L.Tests
         }
 
         [Fact]
+        public void RegistrationDialogLetsAnOctetBeRetyped()
+        {
+            SaveStandInSensor();
+            RunMain(f =>
+            {
+                int messages = 0;
+                WhenOpen<softLANSetForm>(d =>
+                {
+                    System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(o => o.Modal && o != d).ToArray())
+                        {
+                            box.Close();
+                            messages++;
+                        }
+                    };
+                    closer.Start();
+                    // The third octet emptied while it is retyped.
+                    TextBox octet = Field<TextBox>(d, "sensorIpCTextBox");
+                    octet.Text = "";
+                    octet.Text = "3";
+                    closer.Dispose();
+                    d.Close();
+                });
+                Menu(f, "sensorIPSetMenuItem").PerformClick();
+                Assert.Equal(0, messages);
+            });
+        }
+
+        [Fact]
         public void VersionShowsTheProductAndVersion()
         {
             SaveStandInSensor();
@@ -356,7 +387,7 @@ namespace TP_L.Tests
                 {
                     Field<NumericUpDown>(d, "captureTimingUpDown").Value = 1000;
                     Field<NumericUpDown>(d, "waitUpDown").Value = 100;
-                    Field<NumericUpDown>(d, "vDataIntervalUpDown").Value = 5;
+                    Field<NumericUpDown>(d, "vDataIntervalUpDown").Value = 25;
                     Field<Button>(d, "okButton").PerformClick();
                 });
                 Menu(f, "captureSetMenuItem").PerformClick();
@@ -367,6 +398,8 @@ namespace TP_L.Tests
                 {
                     Until(() => Received(logLength, "code 11 sensor 0 ") == 2, 8000);
                     Assert.InRange(watch.ElapsedMilliseconds, 1900, 5000);
+                    // A pass (100 + 49 × 25 ms) outlasts the interval: the next capture waits for it.
+                    Assert.Equal(1, Received(logLength, "code 12 sensor 0 sub 48 "));
                     Until(() => Received(logLength, "code 12 sensor 0 sub 48 ") >= 2);
                     Assert.True(Received(logLength, "code 12 sensor 0 sub 48 ") >= 2);
                 }

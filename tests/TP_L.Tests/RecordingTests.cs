@@ -262,6 +262,14 @@ namespace TP_L.Tests
             Run((f, folder) =>
             {
                 SaveSettings(f, 1, true, true, storeType.noLimits, 0, folder);
+                // An image turned upside down, 40.0 at the sensor's max position (5, 6), shown in row 40.
+                Sensor0.RotNo = 1;
+                for (int line = 0; line < 48; line++)
+                {
+                    int[] tenths = Enumerable.Repeat(250, 50).ToArray();
+                    tenths[6] = line == 7 ? 400 : 250;
+                    SensorListClass.Instance.setTempData(CommandClass.Instance, new DataOutputEventArgs(0, line, tenths, false, true));
+                }
                 Feed(Screening(1));
                 Feed(Screening(1));
                 Feed(Alarm(0));
@@ -272,7 +280,7 @@ namespace TP_L.Tests
                 Assert.Single(Files(folder, "No1_AL_*.csv"));
                 string[] data = File.ReadAllLines(screening[0]);
                 Assert.StartsWith(StringClass.SC_TIME + "," + StringClass.NoLabel + "," + StringClass.SC_TP_U + "," + StringClass.SC_ALARM, data[0]);
-                Assert.EndsWith(",No1," + StringClass.MENU_AUTOCORRECT + ",1,37.2,0.5,36.8,0.0,5:6", data[1]);
+                Assert.EndsWith(",No1," + StringClass.MENU_AUTOCORRECT + ",1,37.2,0.5,36.8,40.0,5:6", data[1]);
                 Assert.Equal(4 + 47, data.Length);
 
                 string[] cumulative = Files(folder, "SC_AL_*.csv");
