@@ -243,14 +243,14 @@ namespace TP_L
                     return false; 
                 } //null参照
 
-            // When the port exists but is closed, nothing is written and false is returned.
+            // When the port exists but is closed, nothing is written and true is still returned.
             if (serial.IsOpen)
                 {
                 try { serial.Write(sendData, 0, sendData.Length); }  //念のためここでダブルチェック
                 catch (System.IO.IOException excpt) { errorMessage = excpt.Message; return false; }
 
                 }
-            return serial.IsOpen;
+            return true;
             }
 
         /// <summary>

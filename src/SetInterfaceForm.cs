@@ -260,8 +260,7 @@ namespace TP_L
             {
                 // Disables Apply and Cancel while searching. This keeps a second click from
                 // calling RunWorkerAsync on a busy worker. The controls are re-enabled only on the
-                // "No Port!" path and when the found port fails to open, because success closes
-                // the form.
+                // "No Port!" path, because success closes the form.
                 setButton(false);
                 if (Visible)
                 {
@@ -296,16 +295,10 @@ namespace TP_L
                 try
                 {
                     // The port name is saved before open() is attempted, so it stays saved even if
-                    // opening fails. open() shows its own error; the form closes only when the port
-                    // opened, and otherwise stays open with no interface for another choice.
+                    // opening fails. The form closes only when open() returns without throwing.
                     Settings.Default.comport = selectComName;
                     Settings.Default.Save();
                     communicationInterfaceC.open();
-                    if (serialC.ReceiveErrFlg)
-                    {
-                        communicationInterfaceC = null;
-                        return;
-                    }
                     Close();
                 }
                 catch
@@ -424,10 +417,6 @@ namespace TP_L
                         Settings.Default.comport = selectComName;
                         Settings.Default.Save();
                         communicationInterfaceC.open();
-                        if (serialC.ReceiveErrFlg)
-                        {
-                            communicationInterfaceC = null;
-                        }
                     }
                     catch
                     {
@@ -435,12 +424,6 @@ namespace TP_L
                 };
                 ControlUtilClass.SafelyOperated(this, method);
                 serialBackgroundWorker.Dispose();
-                // When the port failed to open (open() shows why), the form stays for another try.
-                if (communicationInterfaceC == null)
-                {
-                    setButton(true);
-                    return;
-                }
                 Close();
             }
             else
@@ -482,12 +465,6 @@ namespace TP_L
                     Settings.Default.comport = selectComName;
                     Settings.Default.Save();
                     communicationInterfaceC.open();
-                    if (serialC.ReceiveErrFlg)
-                    {
-                        communicationInterfaceC = null;
-                        setButton(true);
-                        return;
-                    }
                 }
                 catch
                 {
