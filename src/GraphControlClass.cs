@@ -344,10 +344,7 @@ namespace TP_L
                     }
 
 
-                    lock (graphLockobj)
-                    {
-                        ((GraphDataClass)graphList[i]).setGraphData(graphData, maxRangeData, minRangeData);
-                    }
+                    ((GraphDataClass)graphList[i]).setGraphData(graphData, maxRangeData, minRangeData);
 
                     //グラフを描画する
                     if (!graphImageF.getForm().IsDisposed)
