@@ -11,7 +11,7 @@ using Xunit;
 namespace TP_L.Tests
 {
     /// <summary>
-    /// Issue 7: the alarm, screening and sensor LAN dialogs with CommandClass over LAN against the
+    /// The alarm, screening and sensor LAN dialogs with CommandClass over LAN against the
     /// sensor stand-in, wired as mainForm wires them. The forms are shown modeless and the test
     /// thread pumps their messages while it waits for the replies.
     /// </summary>

@@ -155,7 +155,7 @@ namespace TP_L.Tests
         }
 
         /// <summary>Answers as a sensor does, but leaves the first table part unanswered.</summary>
-        class FirstTablePartLost : DialogsIssue6Tests.EchoTransport
+        class FirstTablePartLost : DialogsTests.EchoTransport
         {
             public int TableParts;
 

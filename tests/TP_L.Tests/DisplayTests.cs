@@ -14,7 +14,7 @@ using static TP_L.Tests.SensorView;
 namespace TP_L.Tests
 {
     /// <summary>
-    /// Issue 4, the image display: sensor tabs and the four-sensor tab fed frames through
+    /// The image display: sensor tabs and the four-sensor tab fed frames through
     /// SensorListClass.setTempData; the palette also through SetTempClass, the alarm-image variant.
     /// </summary>
     [Collection("View")]

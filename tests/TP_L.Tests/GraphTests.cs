@@ -14,7 +14,7 @@ using static TP_L.Tests.SensorView;
 namespace TP_L.Tests
 {
     /// <summary>
-    /// Issue 5, the trend graph: GraphControlClass over the sensors' frames, with its window and
+    /// The trend graph: GraphControlClass over the sensors' frames, with its window and
     /// its setting dialog, as the program joins them.
     /// </summary>
     [Collection("View")]

@@ -7,8 +7,7 @@ using Xunit;
 
 namespace TP_L.Tests
 {
-    // Builds with CommandClass (branch comm), like DebugFormControlClass and CommandSetForm.
-    public partial class DialogsIssue6Tests
+    public partial class DialogsTests
     {
         /// <summary>
         /// A transport that answers each frame as a sensor does, from another thread as the

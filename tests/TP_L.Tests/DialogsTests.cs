@@ -7,11 +7,11 @@ using Xunit;
 namespace TP_L.Tests
 {
     // Forms and Settings.Default are shared state, so these run on their own.
-    [CollectionDefinition("Dialogs6", DisableParallelization = true)]
-    public class Dialogs6Collection { }
+    [CollectionDefinition("Dialogs", DisableParallelization = true)]
+    public class DialogsCollection { }
 
-    [Collection("Dialogs6")]
-    public partial class DialogsIssue6Tests
+    [Collection("Dialogs")]
+    public partial class DialogsTests
     {
         private static T find<T>(Control form, string name) where T : Control
         {
