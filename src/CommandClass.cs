@@ -937,7 +937,7 @@ namespace TP_L
             }
             byte code = frame[2];
             bool ack = frame[5] == ACK;
-            string okMessage = ack ? StringClass.OKMESSAGE : StringClass.NGMESSAGE;
+            string resultMessage = ack ? StringClass.OKMESSAGE : StringClass.NGMESSAGE;
             DataReceiveEventHundler dataHandler;
             alarmGetDataReceiveEventHundler alarmDataHandler;
 
@@ -983,24 +983,24 @@ namespace TP_L
                     ReReceiveflg = true;
                     break;
                 case EXYCOMMAND:
-                    commandReply(code, okMessage);
+                    commandReply(code, resultMessage);
                     break;
                 case OFFSETCOMMAND:
                     // A write's ACK is followed by the read-back, which ends the wait with the value.
                     if (!(ack && frame[4] == 0x01))
                     {
-                        commandReply(code, ack ? okMessage + "," + (getInt16(frame, PAYLOAD) / 10.0).ToString("0.0") : okMessage);
+                        commandReply(code, ack ? resultMessage + "," + (getInt16(frame, PAYLOAD) / 10.0).ToString("0.0") : resultMessage);
                     }
                     break;
                 case SAMPLINGCOUNTCOMMAND:
-                    commandReply(code, ack ? okMessage + "," + frame[PAYLOAD].ToString() : okMessage);
+                    commandReply(code, ack ? resultMessage + "," + frame[PAYLOAD].ToString() : resultMessage);
                     break;
                 case SELFRESETCOMMAND:
                     if (ack && frame[4] == 0x00)
                     {
                         setSelfResetControl(frame[PAYLOAD] == 1);
                     }
-                    commandReply(code, ack ? okMessage + "," + frame[PAYLOAD].ToString() : okMessage);
+                    commandReply(code, ack ? resultMessage + "," + frame[PAYLOAD].ToString() : resultMessage);
                     break;
                 case ALARMCOMMAND:
                 case ALARMEXTENSIONCOMMAND:
@@ -1021,7 +1021,7 @@ namespace TP_L
                         }
                         if (alarmDataHandler != null)
                         {
-                            alarmDataHandler(this, new ReceiveEventArgs(okMessage + "," + values));
+                            alarmDataHandler(this, new ReceiveEventArgs(resultMessage + "," + values));
                         }
                         // The next queued frame carries the exchange on; the last one ends it.
                         if (alarmSetNextMethod())
@@ -1029,11 +1029,11 @@ namespace TP_L
                             break;
                         }
                     }
-                    commandReply(code, okMessage);
+                    commandReply(code, resultMessage);
                     break;
                 case SCREENINGCOMMAND:
-                    commandReply(code, ack ? okMessage + "," + frame[PAYLOAD] + "," + tempText(getInt16(frame, PAYLOAD + 1)) + "," +
-                        tempText(getInt16(frame, PAYLOAD + 3)) + "," + frame[PAYLOAD + 5] + "," + frame[PAYLOAD + 6] : okMessage);
+                    commandReply(code, ack ? resultMessage + "," + frame[PAYLOAD] + "," + tempText(getInt16(frame, PAYLOAD + 1)) + "," +
+                        tempText(getInt16(frame, PAYLOAD + 3)) + "," + frame[PAYLOAD + 5] + "," + frame[PAYLOAD + 6] : resultMessage);
                     break;
             }
 

@@ -80,8 +80,8 @@ namespace TP_L
             double emiData = 0;
             // Expects a selected sensor. Load selects index 0 only when the list is non-empty;
             // otherwise SelectedIndex stays -1.
-            byte sensorSearchNo = (byte)((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorNo;
-            byte sensorSetNo = (byte)1;
+            byte sensorNo = (byte)((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorNo;
+            byte setGet = 1;
                
             if (CommandClass.Instance.SerialFlag)
             {
@@ -91,7 +91,7 @@ namespace TP_L
                 setButtonBool(false);
                 CommandClass commandClass = CommandClass.Instance;
                 commandClass.SendIPAddress = ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).SensorIP;
-                commandClass.setGetExyDataCommand(sensorSetNo, sensorSearchNo, emiData);
+                commandClass.setGetExyDataCommand(setGet, sensorNo, emiData);
                 commandClass.exySendMethod();
             }
             else

@@ -364,11 +364,9 @@ namespace TP_L
                         if (((GraphDataClass)graphList[i]).AlarmFlag)
                         {
                             bool bufFlag = true;
-                            // buf points at the series' own array after the next line, so writes to
-                            // buf update AlarmCountBool_TIMEDELTA in place. The array allocated here
-                            // is discarded.
-                            bool[] buf = new bool[((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA.Length];
-                            buf = ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA;
+                            // buf is the series' own array, so writes to buf update
+                            // AlarmCountBool_TIMEDELTA in place.
+                            bool[] buf = ((GraphDataClass)graphList[i]).AlarmCountBool_TIMEDELTA;
 
                             //アラーム有りの場合
                             if (((GraphDataClass)graphList[i]).HighLowFlag)
@@ -554,10 +552,10 @@ namespace TP_L
                     // file name free of path or drive characters.
                     nowdate = nowdate.Replace("/", "_").Replace(".", "_").Replace("-", "_").Replace(" ", "");
                     nowtime = nowtime.Replace(":", "_").Replace(".", "_").Replace(" ", "");
-                    string folderName = nowdate + "_" + nowtime;
+                    string fileNamePrefix = nowdate + "_" + nowtime;
 
                     //save処理に投げる
-                    graphSave(folderName);
+                    graphSave(fileNamePrefix);
                 }
                 else
                 {

@@ -820,22 +820,22 @@ namespace TP_L
         // 2秒間隔でタイマーイベント発生・FrameDataRequestCommand送信
         private void frameDataRequestTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            bool flag = false;
+            bool sendOk = false;
             commandC.SendIPAddress = sensorIP;
             // Over serial, frames are polled every 2 seconds. On a send or receive failure,
             // polling stops, the port closes and serialErrorFlag is set, so the next Run reopens
             // it.
             commandC.getFrameDataRequestCommand((byte)sensorNo);
-            flag = commandC.frameDataRequestSendMethod();
+            sendOk = commandC.frameDataRequestSendMethod();
             if (commandC.SerialFlag)
             {
                 //シリアル通信で受信エラー
                 if (((SerialClass)commandC.CommunicationInterfaceC).ReceiveErrFlg)
                 {
-                    flag = false;
+                    sendOk = false;
                 }
             }
-            if(flag == false)
+            if(sendOk == false)
             {
                 frameDataRequestTimer.Enabled = false;
                 RunButtonFlag = false;
@@ -1037,11 +1037,9 @@ namespace TP_L
                         if (((GraphDataClass)alarmList[i]).AlarmFlag)
                         {
                             Boolean allFlag = true;
-                            Boolean[] countOk = new Boolean[((GraphDataClass)alarmList[i]).AlarmCountBool.Length];
-                            // countOk becomes the same array as AlarmCountBool, not a copy. Writes
-                            // here update the area's stored history, and the array allocated on
-                            // the line above is discarded.
-                            countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
+                            // countOk is the area's own AlarmCountBool array, not a copy. Writes
+                            // here update the area's stored history.
+                            Boolean[] countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
                             // 警報値以上か以下か
                             if (((GraphDataClass)alarmList[i]).HighLowFlag)
                             {
@@ -1416,8 +1414,7 @@ namespace TP_L
                         if (((GraphDataClass)alarmList[i]).AlarmFlag)
                         {
                             Boolean allFlag = true;
-                            Boolean[] countOk = new Boolean[((GraphDataClass)alarmList[i]).AlarmCountBool.Length];
-                            countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
+                            Boolean[] countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
                             // 警報値以上か以下か
                             if (((GraphDataClass)alarmList[i]).HighLowFlag)
                             {
@@ -1770,8 +1767,7 @@ namespace TP_L
                         if (((GraphDataClass)alarmList[i]).AlarmFlag)
                         {
                             Boolean allFlag = true;
-                            Boolean[] countOk = new Boolean[((GraphDataClass)alarmList[i]).AlarmCountBool.Length];
-                            countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
+                            Boolean[] countOk = ((GraphDataClass)alarmList[i]).AlarmCountBool;
                             // 警報値以上か以下か
                             if (((GraphDataClass)alarmList[i]).HighLowFlag)
                             {
@@ -1983,10 +1979,10 @@ namespace TP_L
             {
                 if ((SensoralarmareadrawFlag == true))
                 {
-                    int tempMeasurementMaxX = now_alarmStartX;
-                    int tempMeasurementMaxY = now_alarmStartY;
-                    int tempMeasurementMaxX2 = now_alarmEndX;
-                    int tempMeasurementMaxY2 = now_alarmEndY;
+                    int alarmStartX = now_alarmStartX;
+                    int alarmStartY = now_alarmStartY;
+                    int alarmEndX = now_alarmEndX;
+                    int alarmEndY = now_alarmEndY;
                     // These are the last valid column and row indices, cast to byte. With 32
                     // columns, start X 5 mirrors to 31 − 5 = 26.
                     byte xSize = (byte)(SensorTemp.GetLength(0) - 1);
@@ -1994,21 +1990,21 @@ namespace TP_L
                     switch (rotNo)
                     {
                         case 1:
-                            tempMeasurementMaxY = (byte)(ySize - tempMeasurementMaxY);
-                            tempMeasurementMaxY2 = (byte)(ySize - tempMeasurementMaxY2);
+                            alarmStartY = (byte)(ySize - alarmStartY);
+                            alarmEndY = (byte)(ySize - alarmEndY);
 
                             break;
 
                         case 2:
-                            tempMeasurementMaxX = (byte)(xSize - tempMeasurementMaxX);
-                            tempMeasurementMaxX2 = (byte)(xSize - tempMeasurementMaxX2);
+                            alarmStartX = (byte)(xSize - alarmStartX);
+                            alarmEndX = (byte)(xSize - alarmEndX);
                             break;
 
                         case 3:
-                            tempMeasurementMaxX = (byte)(xSize - tempMeasurementMaxX);
-                            tempMeasurementMaxY = (byte)(ySize - tempMeasurementMaxY);
-                            tempMeasurementMaxX2 = (byte)(xSize - tempMeasurementMaxX2);
-                            tempMeasurementMaxY2 = (byte)(ySize - tempMeasurementMaxY2);
+                            alarmStartX = (byte)(xSize - alarmStartX);
+                            alarmStartY = (byte)(ySize - alarmStartY);
+                            alarmEndX = (byte)(xSize - alarmEndX);
+                            alarmEndY = (byte)(ySize - alarmEndY);
                             break;
 
                         case 0:
@@ -2016,27 +2012,27 @@ namespace TP_L
                     }
                     // Mirroring reverses the order of start and end, so they are swapped to keep
                     // start ≤ end before the rectangle is built.
-                    if (tempMeasurementMaxX > tempMeasurementMaxX2)
+                    if (alarmStartX > alarmEndX)
                     {
-                        int wk = tempMeasurementMaxX2;
-                        tempMeasurementMaxX2 = tempMeasurementMaxX;
-                        tempMeasurementMaxX = wk;
+                        int wk = alarmEndX;
+                        alarmEndX = alarmStartX;
+                        alarmStartX = wk;
                     }
-                    if (tempMeasurementMaxY > tempMeasurementMaxY2)
+                    if (alarmStartY > alarmEndY)
                     {
-                        int wk = tempMeasurementMaxY2;
-                        tempMeasurementMaxY2 = tempMeasurementMaxY;
-                        tempMeasurementMaxY = wk;
+                        int wk = alarmEndY;
+                        alarmEndY = alarmStartY;
+                        alarmStartY = wk;
                     }
                     Rectangle workRect2 = new Rectangle();
-                    workRect2.X = tempMeasurementMaxX * 8;
-                    workRect2.Y = tempMeasurementMaxY * 8;
-                    workRect2.Width = (tempMeasurementMaxX2 - tempMeasurementMaxX) * 8;
+                    workRect2.X = alarmStartX * 8;
+                    workRect2.Y = alarmStartY * 8;
+                    workRect2.Width = (alarmEndX - alarmStartX) * 8;
                     if (workRect2.Width == 0)
                     {
                         workRect2.Width = 1;
                     }
-                    workRect2.Height = (tempMeasurementMaxY2 - tempMeasurementMaxY) * 8;
+                    workRect2.Height = (alarmEndY - alarmStartY) * 8;
                     if (workRect2.Height == 0)
                     {
                         workRect2.Height = 1;
@@ -2070,8 +2066,7 @@ namespace TP_L
                             AlarmTempData = (double)Math.Round(((1.8 * screeningWarningTEMPValue) + 32), 1);
                         }
                     }
-                    int textwidthsyodo = 0;
-                    textwidthsyodo = 20;
+                    int textwidthsyodo = 20;
                     if (screeningAlarmFlg == 1 || AlarmFlg == 1)
                     {
                         if (screeningOnOffFlg == 1)
@@ -3226,37 +3221,37 @@ namespace TP_L
                 if ((!screeningExTriggerFlg) && (sc_ExternalTriggerDataFlg == 1))
                 {
                     screeningExTriggerFlg = true;
-                    bool bt1 = false;
-                    bool bt2 = false;
+                    bool saveCsv = false;
+                    bool saveBmp = false;
 
                     // The save kind maps to two flags passed as the CSV and bitmap arguments. Kind
                     // 2 means CSV only, 1 means bitmap only and 3 means both.
                     switch (TP_L.Properties.Settings.Default.screeningSaveKind)
                     {
                         case 0:
-                            bt1 = false;
-                            bt2 = false;
+                            saveCsv = false;
+                            saveBmp = false;
                             break;
                         case 1:
-                            bt1 = false;
-                            bt2 = true;
+                            saveCsv = false;
+                            saveBmp = true;
                             break;
                         case 2:
-                            bt1 = true;
-                            bt2 = false;
+                            saveCsv = true;
+                            saveBmp = false;
                             break;
                         case 3:
-                            bt1 = true;
-                            bt2 = true;
+                            saveCsv = true;
+                            saveBmp = true;
                             break;
                         default:
-                            bt1 = false;
-                            bt2 = false;
+                            saveCsv = false;
+                            saveBmp = false;
                             break;
                     }
                     if (scDataSave != null)
                     {
-                        scDataSave(sensorNo, bt1, bt2, StringClass.NoLabel + (sensorNo + 1), sc_OnOFFFlg, sc_AlarmFlg, sc_MovingAverageFrequency, sc_WarningTEMPValue, sc_StandardSetValue,
+                        scDataSave(sensorNo, saveCsv, saveBmp, StringClass.NoLabel + (sensorNo + 1), sc_OnOFFFlg, sc_AlarmFlg, sc_MovingAverageFrequency, sc_WarningTEMPValue, sc_StandardSetValue,
                         sc_MeasurementMaxValue, sc_MovingAvereageValue, sc_Algorithm, sc_FrameDataOutputFrequency, sc_ExternalTriggerDataFlg, sc_AverageTableData,
                         0/*拡張してるけど使ってない*/, measurementMax_X, measurementMax_Y, inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetValue,
                         oldSCAverage, sensorTemp[maxTempX, maxTempY], exMaxTempX, exMaxTempY);
@@ -3758,39 +3753,38 @@ namespace TP_L
                 if (ExternalTriggerDataFlg == 1)
                 {
                     screeningExTriggerFlg = true;
-                    bool bt1 = false;
-                    bool bt2 = false;
+                    bool saveCsv = false;
+                    bool saveBmp = false;
 
                     switch (TP_L.Properties.Settings.Default.screeningSaveKind)
                     {
                         case 0:
-                            bt1 = false;
-                            bt2 = false;
+                            saveCsv = false;
+                            saveBmp = false;
                             break;
                         case 1:
-                            bt1 = false;
-                            bt2 = true;
+                            saveCsv = false;
+                            saveBmp = true;
                             break;
                         case 2:
-                            bt1 = true;
-                            bt2 = false;
+                            saveCsv = true;
+                            saveBmp = false;
                             break;
                         case 3:
-                            bt1 = true;
-                            bt2 = true;
+                            saveCsv = true;
+                            saveBmp = true;
                             break;
                         default:
-                            bt1 = false;
-                            bt2 = false;
+                            saveCsv = false;
+                            saveBmp = false;
                             break;
                     }
                     if (alDataSave != null)
                     {
-                        byte al_alarmFlg = 0;
-                        al_alarmFlg = (byte)alarmInfo;
+                        byte al_alarmFlg = (byte)alarmInfo;
                         // The area maximum and its position go in the measurement max arguments,
                         // cast to byte.
-                        alDataSave(sensorNo, bt1, bt2, StringClass.NoLabel + (sensorNo + 1), sc_ONOFFFlg,
+                        alDataSave(sensorNo, saveCsv, saveBmp, StringClass.NoLabel + (sensorNo + 1), sc_ONOFFFlg,
                             al_alarmFlg, AlarmTEMPValue, exMaxTempValue, ExternalTriggerDataFlg, (byte)exMaxTempX, (byte)exMaxTempY,
                             inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetvalue);
                     }
@@ -3803,8 +3797,7 @@ namespace TP_L
                     screeningExTriggerFlg2 = true;
                     if (alRuisekiDataSave != null)
                     {
-                        byte al_alarmFlg = 0;
-                        al_alarmFlg = (byte)alarmInfo;
+                        byte al_alarmFlg = (byte)alarmInfo;
                         alRuisekiDataSave(sensorNo, false, false, StringClass.NoLabel + (sensorNo + 1), sc_ONOFFflg,
                             al_alarmFlg, AlarmTEMPValue, exMaxTempValue, ExternalTriggerDataFlg, (byte)exMaxTempX, (byte)exMaxTempY,
                             inAlarmStartX, inAlarmStartY, inAlarmEndX, inAlarmEndY, inOffsetvalue);
@@ -4080,7 +4073,7 @@ namespace TP_L
         {
             double sum = 0;
             double averageTemp = 0;
-            double averageTemp2 = 0;
+            double pixelCount = 0;
             // The reference is the mean of the 10×10 block around the image centre. The sensor
             // must be at least 10 pixels in each direction.
             for (int lineCount = pixelEqData.GetLength(1) / 2 - 5; lineCount < pixelEqData.GetLength(1) / 2 + 5; lineCount++)
@@ -4088,10 +4081,10 @@ namespace TP_L
                 for (int dataCount = pixelEqData.GetLength(0) / 2 - 5; dataCount < pixelEqData.GetLength(0) / 2 + 5; dataCount++)
                 {
                     sum = sum + workSensorTemp[dataCount, lineCount];
-                    averageTemp2 = averageTemp2 + 1;
+                    pixelCount = pixelCount + 1;
                 }
             }
-            averageTemp = sum / averageTemp2;
+            averageTemp = sum / pixelCount;
             for (int y = 0; y < pixelEqData.GetLength(1); y++)
             {
                 for (int x = 0; x < pixelEqData.GetLength(0); x++)

@@ -154,7 +154,7 @@ namespace TP_L
         public bool setSensorData(SensorDataClass inSdc)
         {
 
-            Boolean adufal = false;
+            Boolean canAdd = false;
 
             // Capacity check comes first, so a full list of 100 refuses even a new sensor number
             // and returns false.
@@ -170,12 +170,12 @@ namespace TP_L
                         // compared, so two entries may share an address.
                         if (((SensorDataClass)sensorDataList[i]).SensorNo == inSdc.SensorNo)
                         {
-                            adufal = false;
+                            canAdd = false;
                             break;
                         }
                         else
                         {
-                            adufal = true;
+                            canAdd = true;
                         }
                         
                     }
@@ -183,10 +183,10 @@ namespace TP_L
                 else
                 {
                     //リストの中身がない場合は設定
-                    adufal = true;
+                    canAdd = true;
                 }
 
-                if (adufal == true)
+                if (canAdd == true)
                 {
                     //条件を満たせば追加する
                     sensorDataList.Add(inSdc);

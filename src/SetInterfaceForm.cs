@@ -307,12 +307,12 @@ namespace TP_L
             }
             else
             {
-                LanClass tcpC = LanClass.Instance;
-                tcpC.PortNo = 50828;
+                LanClass lanC = LanClass.Instance;
+                lanC.PortNo = 50828;
                 // Both the command layer and the interface are switched off serial before the LAN
                 // connection opens.
                 CommandClass.Instance.SerialFlag = false;
-                communicationInterfaceC = tcpC;
+                communicationInterfaceC = lanC;
                 communicationInterfaceC.SerialFlag = false;
                 communicationInterfaceC.open();
                 Close();
@@ -357,19 +357,19 @@ namespace TP_L
                 }
                 // Progress before probing port i of n. For example, with 4 ports and i = 1 this
                 // gives 25. It never reaches 100 here; the completion handler sets 100.
-                double num = i / (double)SerialPort.GetPortNames().Length * 100.0;
-                MethodInvoker methodInvoker = delegate
+                double progress = i / (double)SerialPort.GetPortNames().Length * 100.0;
+                MethodInvoker showSearching = delegate
                 {
                     messageTextBox.Text = SerialPort.GetPortNames()[i] + " : Serial Port Serch....";
                 };
-                ControlUtilClass.SafelyOperated(this, methodInvoker);
-                if (!commandWait("SET OK", (int)num, 0, serialC))
+                ControlUtilClass.SafelyOperated(this, showSearching);
+                if (!commandWait("SET OK", (int)progress, 0, serialC))
                 {
-                    MethodInvoker method = delegate
+                    MethodInvoker showNotConnected = delegate
                     {
                         messageTextBox.Text = "Port" + i.ToString() + " NotConnect";
                     };
-                    ControlUtilClass.SafelyOperated(this, method);
+                    ControlUtilClass.SafelyOperated(this, showNotConnected);
                     if (serialC.IsOpen)
                     {
                         serialC.Close();
@@ -396,7 +396,7 @@ namespace TP_L
         {
             if (serialSetFlag)
             {
-                MethodInvoker method = delegate
+                MethodInvoker openFoundPort = delegate
                 {
                     waitProgressBar.Value = 100;
                     cc.SerialFlag = true;
@@ -422,18 +422,18 @@ namespace TP_L
                     {
                     }
                 };
-                ControlUtilClass.SafelyOperated(this, method);
+                ControlUtilClass.SafelyOperated(this, openFoundPort);
                 serialBackgroundWorker.Dispose();
                 Close();
             }
             else
             {
-                MethodInvoker method2 = delegate
+                MethodInvoker showNoPort = delegate
                 {
                     waitProgressBar.Value = 0;
                     messageTextBox.Text = "No Port!";
                 };
-                ControlUtilClass.SafelyOperated(this, method2);
+                ControlUtilClass.SafelyOperated(this, showNoPort);
                 setButton(true);
             }
         }
@@ -481,14 +481,14 @@ namespace TP_L
         }
 
         /// <summary>
-        /// Sends cc.ByteDataArrayList[0] and polls comExistFlag every 100 ms. It gives up once num
-        /// passes 10, that is after about 1.1 s. Any received data counts as a reply, because the
-        /// content is never checked.
+        /// Sends cc.ByteDataArrayList[0] and polls comExistFlag every 100 ms. It gives up once
+        /// waitTicks passes 10, that is after about 1.1 s. Any received data counts as a reply,
+        /// because the content is never checked.
         /// </summary>
         private bool commandWait(string finishStr, int inProgressBarValue, int sendIndex, SerialPort inSerialC)
         {
             CommandClass cc = CommandClass.Instance;
-            int num = 0;
+            int waitTicks = 0;
             int retryCount = 0;
             while (true)
             {
@@ -499,61 +499,61 @@ namespace TP_L
                 catch
                 {
                 }
-                bool flag;
+                bool replied;
                 while (true)
                 {
                     // Mono never raises DataReceived, so bytes waiting in the port count as well.
                     if (comExistFlag || (inSerialC.IsOpen && inSerialC.BytesToRead > 0))
                     {
                         comExistFlag = false;
-                        num = 0;
-                        MethodInvoker method = delegate
+                        waitTicks = 0;
+                        MethodInvoker showReply = delegate
                         {
                             waitProgressBar.Value = inProgressBarValue;
                             messageTextBox.Text = finishStr;
                         };
-                        ControlUtilClass.SafelyOperated(this, method);
-                        flag = true;
+                        ControlUtilClass.SafelyOperated(this, showReply);
+                        replied = true;
                         break;
                     }
-                    if (num > 10)
+                    if (waitTicks > 10)
                     {
-                        MethodInvoker method2 = delegate
+                        MethodInvoker showTimeout = delegate
                         {
                             messageTextBox.Text = "TimeOut Error!";
                         };
-                        ControlUtilClass.SafelyOperated(this, method2);
-                        flag = false;
-                        num = 0;
+                        ControlUtilClass.SafelyOperated(this, showTimeout);
+                        replied = false;
+                        waitTicks = 0;
                         break;
                     }
                     Thread.Sleep(100);
-                    num++;
+                    waitTicks++;
                 }
-                if (flag)
+                if (replied)
                 {
                     retryCount = 0;
-                    flag = false;
+                    replied = false;
                     break;
                 }
                 // retryCount starts at 0, so this branch is not taken and each port gets a single
                 // send before "Retry Error!".
                 if (retryCount < 0)
                 {
-                    MethodInvoker method3 = delegate
+                    MethodInvoker showRetry = delegate
                     {
                         messageTextBox.Text = "Retry.." + retryCount;
                     };
-                    ControlUtilClass.SafelyOperated(this, method3);
+                    ControlUtilClass.SafelyOperated(this, showRetry);
                     retryCount++;
                     continue;
                 }
-                MethodInvoker method4 = delegate
+                MethodInvoker showRetryError = delegate
                 {
                     messageTextBox.Text = "Retry Error!";
                     waitProgressBar.Value = 0;
                 };
-                ControlUtilClass.SafelyOperated(this, method4);
+                ControlUtilClass.SafelyOperated(this, showRetryError);
                 return false;
             }
             return true;

@@ -215,7 +215,7 @@ namespace TP_L
         {
             SensorDataClass _sensordataC;
             
-            SoftSetupClass rSti = SoftSetupClass.Instance;
+            SoftSetupClass softSetupC = SoftSetupClass.Instance;
 
             // 再起動警告
             if (System.Windows.Forms.MessageBox.Show(StringClass.GRAPHLOSTMESSAGE, "", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
@@ -265,7 +265,7 @@ namespace TP_L
             Properties.Settings.Default.sensorListData = new System.Collections.ArrayList();
             // entrySensor works on the list and tab control given to SoftSetupClass.setClass, so
             // those must be the same objects this form cleared above.
-            rSti.entrySensor();
+            softSetupC.entrySensor();
 
             // 成功
             this.DialogResult = DialogResult.OK;

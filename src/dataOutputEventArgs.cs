@@ -106,7 +106,8 @@ namespace TP_L
         }
 
         /// <summary>
-        /// Command reply form: only the output command array and the ACK/NAK result are set.
+        /// Image line form: a line's values (lines 0..47) with the sensor and line numbers, the AD
+        /// flag and the ACK/NAK result.
         /// </summary>
         public DataOutputEventArgs(int inSensorNo, int inLineNo, int[] inDataOutput, bool inAdFlag, bool inAckNakFlag)
         {
@@ -277,7 +278,7 @@ namespace TP_L
         /// </summary>
         public DataOutputEventArgs(int inSensorNo, int inLineNo, int inThermistorA, int inThermistorB, int inThermistorC, int inAlarmInfo, bool inAdFlag,
                                     byte inScreeningOnOffFlg,byte inAlarmFlg,double inAlarmTEMPValue,double inAlarmMeasurementMaxValue,
-                                    byte inScreeningExternalTriggerDataFlg, byte inFrameDataOutputFrequency, double[] inScreeningAverageTableData,
+                                    byte inAlarmExternalTriggerDataFlg, byte inFrameDataOutputFrequency, double[] inScreeningAverageTableData,
                                     byte inMeasurementMax_X, byte inMeasurementMax_Y, byte inAlarmStart_X, byte inAlarmStart_Y, byte inAlarmEnd_X, byte inAlarmEnd_Y, double inOffsetValue)
         {
             receiveSensorNo = inSensorNo;
@@ -292,9 +293,7 @@ namespace TP_L
             reAlarmFlg = inAlarmFlg;
             reAlarmTEMPValue = inAlarmTEMPValue;
             reAlarmMeasurementMaxValue = inAlarmMeasurementMaxValue;
-            // The screening external-trigger argument fills the alarm trigger field, so
-            // screeningExternalTriggerDataFlg stays 0 here.
-            reAlarmExternalTriggerDataFlg = inScreeningExternalTriggerDataFlg;
+            reAlarmExternalTriggerDataFlg = inAlarmExternalTriggerDataFlg;
             // The frame output frequency is read back through AlarmFrameDataOutputFrequency.
             reFrameDataOutputFrequency = inFrameDataOutputFrequency;
             reScreeningAverageTableData = inScreeningAverageTableData;

@@ -171,13 +171,13 @@ namespace TP_L
             // 
             this.screeningSetMenuItem.Name = "screeningSetMenuItem";
             this.screeningSetMenuItem.Text = "スクリーニング設定";
-            this.screeningSetMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.screeningSetMenuItem.Click += new System.EventHandler(this.screeningSetMenuItem_Click);
             // 
             // alarmSetMenuItem2
             // 
             this.alarmSetMenuItem2.Name = "alarmSetMenuItem2";
             this.alarmSetMenuItem2.Text = "警報設定";
-            this.alarmSetMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.alarmSetMenuItem2.Click += new System.EventHandler(this.alarmSetMenuItem_Click);
             // 
             // emissionMenuItem
             // 
@@ -210,13 +210,13 @@ namespace TP_L
             // 
             this.AutoCorrectToolStripMenuItem.Name = "AutoCorrectToolStripMenuItem";
             this.AutoCorrectToolStripMenuItem.Text = "自動補正";
-            this.AutoCorrectToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.AutoCorrectToolStripMenuItem.Click += new System.EventHandler(this.screeningSetMenuItem_Click);
             // 
             // ManualCorrectToolStripMenuItem
             // 
             this.ManualCorrectToolStripMenuItem.Name = "ManualCorrectToolStripMenuItem";
             this.ManualCorrectToolStripMenuItem.Text = "手動補正";
-            this.ManualCorrectToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.ManualCorrectToolStripMenuItem.Click += new System.EventHandler(this.alarmSetMenuItem_Click);
             // 
             // functionMenuItem
             // 

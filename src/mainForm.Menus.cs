@@ -800,7 +800,7 @@ namespace TP_L
                 this.Text = StringClass.TPUFORMNAME;
             }
         }
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void alarmSetMenuItem_Click(object sender, EventArgs e)
         {
             // The alarm screen reloads its strings before the sensor check, so it is refreshed
             // even when the warning stops it from opening.
@@ -831,7 +831,7 @@ namespace TP_L
             AlarmSetF.ShowDialog();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void screeningSetMenuItem_Click(object sender, EventArgs e)
         {
             // The screening screen reloads its strings before the check, the same way as the alarm
             // screen.

@@ -71,7 +71,7 @@ namespace TP_L
                 // Without tpuFlag 2 the alarm menu opens the alarm settings itself, and the
                 // screening and correction items are not offered.
                 alarmSetMenuItem.DropDownItems.Clear();
-                alarmSetMenuItem.Click += new EventHandler(this.toolStripMenuItem2_Click);
+                alarmSetMenuItem.Click += new EventHandler(this.alarmSetMenuItem_Click);
                 AutoCorrectToolStripMenuItem.Visible = false;
                 ManualCorrectToolStripMenuItem.Visible = false;
             }

@@ -443,15 +443,14 @@ namespace TP_L
                                                         }
                                                         if (newTime < DateTime.Now)
                                                         {
-                                                            CommandClass commandC = CommandClass.Instance;
                                                             commandC.SendIPAddress = ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorIP;
-                                                            Byte power = (byte)((SensorDataClass)(sensorListC.SensorDataList[i])).SensorNo;
+                                                            Byte sensorNo = (byte)((SensorDataClass)(sensorListC.SensorDataList[i])).SensorNo;
                                                             Byte mode = 0x00;
                                                             // The command is prepared once and then sent three
                                                             // times, 100 ms apart. The two sleeps run inside the
                                                             // delegate and add 200 ms for each sensor that is
                                                             // due.
-                                                            commandC.WDTResetCancelCommand(mode, power);
+                                                            commandC.WDTResetCancelCommand(mode, sensorNo);
                                                             commandC.WDTResetCancelCommandSendMethod();
                                                             Thread.Sleep(100);
                                                             commandC.WDTResetCancelCommandSendMethod();

@@ -93,7 +93,7 @@ namespace TP_L.Tests
         {
             CommandClass cc = standIn.UseLan();
             AlarmSetForm form = new AlarmSetForm();
-            // As mainForm.toolStripMenuItem2_Click opens it.
+            // As mainForm.alarmSetMenuItem_Click opens it.
             form.stringSetMethod();
             form.SensorArrayList = new ArrayList { Sensor(0) };
             form.AlarmImageList = TabImages();
@@ -170,7 +170,7 @@ namespace TP_L.Tests
             // Already in screening mode, so no confirmation box.
             sensorDataC.sc_ONOFFflg = 1;
             ScreeningSetForm form = new ScreeningSetForm();
-            // As mainForm.toolStripMenuItem1_Click opens it.
+            // As mainForm.screeningSetMenuItem_Click opens it.
             form.stringSetMethod();
             form.SensorArrayList = new ArrayList { sensorDataC };
             form.AlarmImageList = TabImages();

@@ -50,10 +50,10 @@ namespace TP_L.Tests
         /// <summary>CommandClass over LAN to the stand-in, joined as SetInterfaceForm.applyButton_Click joins them.</summary>
         public CommandClass UseLan()
         {
-            LanClass tcpC = LanClass.Instance;
-            tcpC.PortNo = 50828;
+            LanClass lanC = LanClass.Instance;
+            lanC.PortNo = 50828;
             CommandClass.Instance.SerialFlag = false;
-            CommunicationInterfaceClass communicationInterfaceC = tcpC;
+            CommunicationInterfaceClass communicationInterfaceC = lanC;
             communicationInterfaceC.SerialFlag = false;
             communicationInterfaceC.open();
             CommandClass cc = CommandClass.Instance;
