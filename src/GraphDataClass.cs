@@ -259,7 +259,6 @@ namespace TP_L {
 			double inMinRange) {
 
 			double value = 0;
-			int graphDataArrayMax = graphData.GetLength(0);
 
 			// Shifts every stored value one place older, so the value at index 4095 is dropped.
 			// Index 0 is then free for the new value.

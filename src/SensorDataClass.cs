@@ -782,7 +782,7 @@ namespace TP_L
                             w = (finalImage.Width - (int)((double)font.Size * StringClass.CONNECTERROR.Length)) / 2;
                             break;
                     }
-                    g.DrawString(StringClass.CONNECTERROR, font, brush, w, finalImage.Height / 2 - (float)font.Size / 2);
+                    g.DrawString(StringClass.CONNECTERROR, font, brush, w, finalImage.Height / 2 - font.Size / 2);
 
                     sensorControl.setImage(finalImage);
                     if (fourSensorC != null)
@@ -2059,11 +2059,11 @@ namespace TP_L
                         {
                             // In Fahrenheit units the value is converted and rounded to 0.1. For
                             // example, 37.5 °C gives 99.5 °F.
-                            AlarmTempData = (double)Math.Round(((1.8 * AlarmTEMPValue) + 32), 1);
+                            AlarmTempData = Math.Round(((1.8 * AlarmTEMPValue) + 32), 1);
                         }
                         else if (screeningOnOffFlg == 1)
                         {
-                            AlarmTempData = (double)Math.Round(((1.8 * screeningWarningTEMPValue) + 32), 1);
+                            AlarmTempData = Math.Round(((1.8 * screeningWarningTEMPValue) + 32), 1);
                         }
                     }
                     int textwidthsyodo = 20;

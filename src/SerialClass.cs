@@ -102,8 +102,7 @@ namespace TP_L
                                         {
                                         readCount += serial.Read(serialReceiveData, readCount, serialReceiveData.Length - readCount);
                                         }
-                                    ReceiveEventArgs e1 = new ReceiveEventArgs(serialReceiveData);
-                                    OnReceiveEvent(this, e1);
+                                    OnReceiveEvent(this, new ReceiveEventArgs(serialReceiveData));
                                     // The error flag is cleared only after a full frame has been
                                     // passed on.
                                     ReceiveErrFlg = false;

@@ -340,7 +340,7 @@ namespace TP_L
             {
                 dControl = 254;
             }
-            sensorNoUpDown.Value = (decimal)dControl;
+            sensorNoUpDown.Value = dControl;
             try
             {
                 dControl = Convert.ToInt32(sensorIpDTextBox.Text);

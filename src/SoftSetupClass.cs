@@ -319,7 +319,7 @@ namespace TP_L
             // Each new tab's sensor takes the scale currently set in softUnit.
             inSensorDataClass.CurrentTempScaleType = Properties.Settings.Default.softUnit;
 
-            Control tempControl = (Control)inSensorDataClass.SensorControl.getForm();
+            Control tempControl = inSensorDataClass.SensorControl.getForm();
             tempControl.Width = sensorTabControl.Width - 16;
             tempControl.Height = sensorTabControl.Height - 28;
             myTabPage.Controls.Add(tempControl);

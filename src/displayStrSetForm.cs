@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Globalization;
 
 namespace TP_L
 {
@@ -63,8 +62,6 @@ namespace TP_L
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            StringInfo inInfo = new StringInfo(inTextBox.Text);
-            
             Properties.Settings.Default.okStr = inTextBox.Text;
             Properties.Settings.Default.noStr = outTextBox.Text;
             // Without Save, the new texts would last only until the application exits.

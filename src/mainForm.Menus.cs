@@ -164,8 +164,7 @@ namespace TP_L
                 {
                     // Progress is the share of the 48 lines received. For example, line 24 gives
                     // 24 / 48.0 = 0.5, so the bar shows 50.
-                    double progress = 0;
-                    progress = e.ReceiveLineNo / 48.0d;
+                    double progress = e.ReceiveLineNo / 48.0d;
                     progress *= 100;
                     AlarmSetF.setProgressBar((int)(progress));
                 }
