@@ -305,7 +305,7 @@ namespace TP_L
             // within the bar's default 0 to 100.
             for (int i = 0; i < 8 * 6; i++)
             {
-                if (!(commandWait(64, i.ToString() + " SET OK!", i * 2, i)))
+                if (!(commandWait(CommandClass.TABLECOMMAND, i.ToString() + " SET OK!", i * 2, i)))
                 {
                     del = () =>
                     {

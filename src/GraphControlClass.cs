@@ -204,26 +204,26 @@ namespace TP_L
             if (Properties.Settings.Default.softUnit == 0)
             {
                 //摂氏温度
-                graphImageF.setGraphMaxRangeStatus(300, -20);
-                graphImageF.setGraphMinRangeStatus(300, -20);
+                graphImageF.setGraphMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                graphImageF.setGraphMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
             }
             else if (Properties.Settings.Default.softUnit == 1)
             {
                 //華氏系
-                graphImageF.setGraphMaxRangeStatus(572, -4);
-                graphImageF.setGraphMinRangeStatus(572, -4);
+                graphImageF.setGraphMaxRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
+                graphImageF.setGraphMinRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
             }
             else if (Properties.Settings.Default.softUnit == 2)
             {
                 //絶対温度系
-                graphImageF.setGraphMaxRangeStatus(574, 253);
-                graphImageF.setGraphMinRangeStatus(574, 253);
+                graphImageF.setGraphMaxRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
+                graphImageF.setGraphMinRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
             }
             else
             {
                 //摂氏温度
-                graphImageF.setGraphMaxRangeStatus(300, -20);
-                graphImageF.setGraphMinRangeStatus(300, -20);
+                graphImageF.setGraphMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                graphImageF.setGraphMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
             }
 
             //フォーム表示

@@ -198,9 +198,9 @@ namespace TP_L
 			}
 
 			// FirmWareVer of 0 is taken as no firmware reply and reported as a send error. Any
-			// other value below 3.02 is taken as firmware too old for this setting. Neither case
-			// sends the setting.
-			if(commandClass.FirmWareVer < 3.02)
+			// other value below mainForm.SELFRESETVER is taken as firmware too old for this
+			// setting. Neither case sends the setting.
+			if(commandClass.FirmWareVer < mainForm.SELFRESETVER)
 			{
 				if(commandClass.FirmWareVer != 0)
 				{

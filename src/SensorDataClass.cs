@@ -2423,28 +2423,28 @@ namespace TP_L
                     // The limits are the same span in each unit: −20 to 300 °C, −4 to 572 °F, and
                     // about 253 to 574 K.
                     case 0:
-                        tempMaximum = 300; //　要求できる温度の最大
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);//　測定軸への指定
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX; //　要求できる温度の最大
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);//　測定軸への指定
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                     case 1:
-                        tempMaximum = 572;
-                        tempMinimum = -4;
-                        sensorControl.setMaxRangeStatus(572, -4);
-                        sensorControl.setMinRangeStatus(572, -4);
+                        tempMaximum = ConstClass.FAHERNHEIT_MAX;
+                        tempMinimum = ConstClass.FAHERNHEIT_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
                         break;
                     case 2:
-                        tempMaximum = 574;
-                        tempMinimum = 253;
-                        sensorControl.setMaxRangeStatus(574, 253);
-                        sensorControl.setMinRangeStatus(574, 253);
+                        tempMaximum = ConstClass.KELVIN_MAX;
+                        tempMinimum = ConstClass.KELVIN_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
                         break;
                     default:
-                        tempMaximum = 300;
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX;
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                 }
 
@@ -2825,28 +2825,28 @@ namespace TP_L
                 switch (currentTempScaleType)
                 {
                     case 0:
-                        tempMaximum = 300;
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX;
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                     case 1:
-                        tempMaximum = 572;
-                        tempMinimum = -4;
-                        sensorControl.setMaxRangeStatus(572, -4);
-                        sensorControl.setMinRangeStatus(572, -4);
+                        tempMaximum = ConstClass.FAHERNHEIT_MAX;
+                        tempMinimum = ConstClass.FAHERNHEIT_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
                         break;
                     case 2:
-                        tempMaximum = 574;
-                        tempMinimum = 253;
-                        sensorControl.setMaxRangeStatus(574, 253);
-                        sensorControl.setMinRangeStatus(574, 253);
+                        tempMaximum = ConstClass.KELVIN_MAX;
+                        tempMinimum = ConstClass.KELVIN_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
                         break;
                     default:
-                        tempMaximum = 300;
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX;
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                 }
 
@@ -3367,28 +3367,28 @@ namespace TP_L
                 switch (currentTempScaleType)
                 {
                     case 0:
-                        tempMaximum = 300;
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX;
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                     case 1:
-                        tempMaximum = 572;
-                        tempMinimum = -4;
-                        sensorControl.setMaxRangeStatus(572, -4);
-                        sensorControl.setMinRangeStatus(572, -4);
+                        tempMaximum = ConstClass.FAHERNHEIT_MAX;
+                        tempMinimum = ConstClass.FAHERNHEIT_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
                         break;
                     case 2:
-                        tempMaximum = 574;
-                        tempMinimum = 253;
-                        sensorControl.setMaxRangeStatus(574, 253);
-                        sensorControl.setMinRangeStatus(574, 253);
+                        tempMaximum = ConstClass.KELVIN_MAX;
+                        tempMinimum = ConstClass.KELVIN_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
                         break;
                     default:
-                        tempMaximum = 300;
-                        tempMinimum = -20;
-                        sensorControl.setMaxRangeStatus(300, -20);
-                        sensorControl.setMinRangeStatus(300, -20);
+                        tempMaximum = ConstClass.CELSIUS_MAX;
+                        tempMinimum = ConstClass.CELSIUS_MIN;
+                        sensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                        sensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                         break;
                 }
 

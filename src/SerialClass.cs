@@ -84,16 +84,16 @@ namespace TP_L
                         //シリアルのデータがサイズ以上受信されたらポーリング受信
                         while (true)
                             {
-                            // Bytes are dropped one at a time until the header byte 127 is found,
+                            // Bytes are dropped one at a time until the header byte HEADER1 is found,
                             // which resynchronises after a lost or extra byte.
                             serial.Read(serialReceiveData, 0, 1);//先頭文字
-                            if (serialReceiveData[0] == 127)
+                            if (serialReceiveData[0] == CommandClass.HEADER1)
                                 {
                                 serial.Read(serialReceiveData, 1, 1);//コマンド
 
-                                // If the second byte is not 99, the loop goes back to searching
-                                // for 127 without counting an error.
-                                if (serialReceiveData[1] == 99)
+                                // If the second byte is not HEADER2, the loop goes back to searching
+                                // for HEADER1 without counting an error.
+                                if (serialReceiveData[1] == CommandClass.HEADER2)
                                     {
                                     //serialReceiveDataの２バイトまで読み込んだから２からはじめ残り
                                     // Read returns what is buffered, which after skipped bytes can

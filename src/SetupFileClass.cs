@@ -82,9 +82,9 @@ namespace TP_L
 						SensorDataClass sensor;
 						for(int i = 0;i<(int)(Properties.Settings.Default.sensorListData[0]);i++)
 						{
-							// Every restored sensor is created with 48 and 47 as its size
-							// arguments, whatever was saved.
-							sensor = new SensorDataClass(48,47,inAlarmArrayList);
+							// Every restored sensor is created with the image size XSIZE and
+							// YSIZE, whatever was saved.
+							sensor = new SensorDataClass(ConstClass.XSIZE,ConstClass.YSIZE,inAlarmArrayList);
 							sensor.SensorNo = (int)(Properties.Settings.Default.sensorListData[setcount*i+1]);
 							// The casts below require the boxed types that writeSensor stored. A
 							// type mismatch, for example a double read as int, throws and is

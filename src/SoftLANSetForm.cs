@@ -235,7 +235,7 @@ namespace TP_L
             {
                 // Every sensor starts with the same display settings: range 0–40, colour 1,
                 // averaging count 2, and all filters off.
-                _sensordataC = new SensorDataClass(0x30, 0x2f, graphControlC.GraphList);
+                _sensordataC = new SensorDataClass(ConstClass.XSIZE, ConstClass.YSIZE, graphControlC.GraphList);
 
                 // センサNo設定
                 _sensordataC.SensorNo = ((SensorIPClass)sensorIPList[i]).SensorNo;

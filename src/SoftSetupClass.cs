@@ -138,7 +138,7 @@ namespace TP_L
             Properties.Settings.Default.sensorListData = new System.Collections.ArrayList();
             SensorDataClass sensorDataC;
 
-            sensorDataC = new SensorDataClass(0x30, 0x2f, graphControlC.GraphList);
+            sensorDataC = new SensorDataClass(ConstClass.XSIZE, ConstClass.YSIZE, graphControlC.GraphList);
             sensorDataC.SensorNo = 0;
             sensorDataC.SensorIP = System.Net.IPAddress.Broadcast;
             sensorDataC.SensorName = "USB";
@@ -181,22 +181,22 @@ namespace TP_L
             //　MaxMin最大値設定
                 if (Properties.Settings.Default.softUnit == 0)
                 {
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(300, -20);
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(300, -20);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                 }
                 else if (Properties.Settings.Default.softUnit == 1)
                 {
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(572, -4);
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(572, -4);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(ConstClass.FAHERNHEIT_MAX, ConstClass.FAHERNHEIT_MIN);
                 }
                 else if (Properties.Settings.Default.softUnit == 2)
                 {
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(574, 253);
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(574, 253);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(ConstClass.KELVIN_MAX, ConstClass.KELVIN_MIN);
                 }
                 else { // 摂氏最大値設定
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(300, -20);
-                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(300, -20);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMaxRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
+                    ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.setMinRangeStatus(ConstClass.CELSIUS_MAX, ConstClass.CELSIUS_MIN);
                 }
             //  センサIF、MaxMin値のGUI反映
                 ((SensorDataClass)(sensorListC.SensorDataList[i])).SensorControl.firstSetMaxMin(((SensorDataClass)(sensorListC.SensorDataList[i])).RangeMax, ((SensorDataClass)(sensorListC.SensorDataList[i])).RangeMin);
@@ -249,7 +249,7 @@ namespace TP_L
                 }
                 
                 myTabPage.Controls.Add(fourSensorControlC);
-                myTabPage.Name = "fourTabpage";
+                myTabPage.Name = ConstClass.FOURTABPAGENAME;
                 myTabPage.Text = StringClass.ALLCAMERATAB;
                 myTabPage.UseVisualStyleBackColor = true;
                 sensorTabControl.Controls.Add(myTabPage);

@@ -311,7 +311,7 @@ namespace TP_L
             {
                 // The four-sensor tab puts every registered sensor into four-view mode. Slots 0 to
                 // 3 are reset for each sensor.
-                if (e.TabPage.Name == "fourTabpage")
+                if (e.TabPage.Name == ConstClass.FOURTABPAGENAME)
                 {
                     this.messageTextBox.Text = "";
 

@@ -17,7 +17,7 @@ namespace TP_L
         private GraphControlClass graphControlC;
         private SensorListClass sensorListC;
         private CommunicationInterfaceClass communicationInterfaceC;
-        private SetTempClass alarmTempC = new SetTempClass(48, 47);
+        private SetTempClass alarmTempC = new SetTempClass(ConstClass.XSIZE, ConstClass.YSIZE);
         private DebugFormControlClass DebugFormControlC = new DebugFormControlClass();
         private SoftSetupClass softSetupC = SoftSetupClass.Instance;
 
@@ -591,7 +591,7 @@ namespace TP_L
         {
             for (int i = 0; i < this.sensorTabControl.TabCount; i++)
             {
-                if (this.sensorTabControl.TabPages[i].Name != "fourTabpage")
+                if (this.sensorTabControl.TabPages[i].Name != ConstClass.FOURTABPAGENAME)
                 {
                     // Tab index i is assumed to match the sensor index in sensorListC.
                     SensorDataClass sd = sensorListC.getSensorDataIndex(i);

@@ -169,7 +169,7 @@ namespace TP_L.Tests
         {
             using (SensorView v = new SensorView(1, 0))
             {
-                TabPage four = v.Tabs.TabPages["fourTabpage"];
+                TabPage four = v.Tabs.TabPages[ConstClass.FOURTABPAGENAME];
                 FourSensorControl fourControl = (FourSensorControl)four.Controls[0];
                 Assert.Equal(new[] { 1, 0 }, fourControl.Controls.Cast<MiniSensorControl>().Select(t => t.SensorNo));
                 // Started (a LAN frame switches Run on) and its range set on its own tab; on the
