@@ -281,9 +281,8 @@ namespace TP_L
             //グラフデータ数
             if (graphList.Count <= 0)
             {
-                // With no series registered the timer switches itself off. Only the settings
-                // dialog handler or Show re-enables it, so adding series elsewhere does not
-                // restart sampling.
+                // With no series registered the timer switches itself off. The settings dialog
+                // handler, or a sensor's next frame once a series is registered, turns it on again.
                 graphTimer.Enabled = false;
                 return;
             }

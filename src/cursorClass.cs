@@ -227,7 +227,7 @@ namespace TP_L
         {
             Bitmap bmpPicture = (Bitmap)inBmp.Clone();
             Graphics picGraphics = Graphics.FromImage(bmpPicture);
-            Font myFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
+            Font myFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
             SolidBrush sb = new SolidBrush(Color.White);
             Point[] myPoints = new Point[3];
 
