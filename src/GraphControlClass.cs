@@ -1106,6 +1106,29 @@ namespace TP_L
         #endregion
 
         #region privateメソッド
+
+        /// <summary>
+        /// Creates a graph save file. Encoding.Default is the system ANSI code page, so the label
+        /// text depends on the machine's locale. If the file cannot be created, the error is shown
+        /// and null returned.
+        /// </summary>
+        private static StreamWriter openSaveFile(string path)
+        {
+            try
+            {
+                return new StreamWriter(path, false, Encoding.Default);
+            }
+            catch (IOException e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            catch
+            {
+                MessageBox.Show("save error!");
+            }
+            return null;
+        }
+
         //グラフデータ保存用メソッド（csv優先）
         private void graphSave()
         {
@@ -1149,20 +1172,9 @@ namespace TP_L
                 {
                     //StreamWriter
                     //ファイル新規生成
-                    try
+                    sw = openSaveFile(graphDataSaveFileDialog.FileName);
+                    if (sw == null)
                     {
-                        // Encoding.Default is the system ANSI code page, so the label text depends
-                        // on the machine's locale.
-                        sw = new StreamWriter(graphDataSaveFileDialog.FileName, false, Encoding.Default);
-                    }
-                    catch (IOException e)
-                    {
-                        MessageBox.Show(e.Message);
-                        return;
-                    }
-                    catch
-                    {
-                        MessageBox.Show("save error!");
                         return;
                     }
 
@@ -1305,18 +1317,9 @@ namespace TP_L
                 {
                     //StreamWriter
                     //ファイル新規生成
-                    try
+                    sw = openSaveFile(graphDataSaveFileDialog.FileName);
+                    if (sw == null)
                     {
-                        sw = new StreamWriter(graphDataSaveFileDialog.FileName, false, Encoding.Default);
-                    }
-                    catch (IOException e)
-                    {
-                        MessageBox.Show(e.Message);
-                        return;
-                    }
-                    catch
-                    {
-                        MessageBox.Show("save error!");
                         return;
                     }
 
@@ -1466,20 +1469,11 @@ namespace TP_L
             {
                 //StreamWriter
                 //ファイル新規生成
-                try
+                // saveFolder is used as given. If it is null or missing, the file cannot be
+                // created and openSaveFile shows the error instead.
+                sw = openSaveFile(saveFolder + "\\" + inStr + "_graphData.csv");
+                if (sw == null)
                 {
-                    // saveFolder is used as given. If it is null or missing, the file cannot be
-                    // created and the catch shows the error instead.
-                    sw = new StreamWriter(saveFolder + "\\" + inStr + "_graphData.csv", false, Encoding.Default);
-                }
-                catch (IOException e)
-                {
-                    MessageBox.Show(e.Message);
-                    return;
-                }
-                catch
-                {
-                    MessageBox.Show("save error!");
                     return;
                 }
 
@@ -1607,18 +1601,9 @@ namespace TP_L
             {
                 //StreamWriter
                 //ファイル新規生成
-                try
+                sw = openSaveFile(saveFolder + "\\" + inStr + "_graphData.txt");
+                if (sw == null)
                 {
-                    sw = new StreamWriter(saveFolder + "\\" + inStr + "_graphData.txt", false, Encoding.Default);
-                }
-                catch (IOException e)
-                {
-                    MessageBox.Show(e.Message);
-                    return;
-                }
-                catch
-                {
-                    MessageBox.Show("save error!");
                     return;
                 }
 
