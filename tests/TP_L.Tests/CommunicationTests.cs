@@ -85,13 +85,13 @@ namespace TP_L.Tests
                 sendByte[4 * i + 3] = setFloat.LLByte;
             }
             for (int k = 0; k < 48; k++) cc.setTableCommand(0, 6, sendByte, false, 2400, 50 * k, 50);
-            cc.ReceiveFlag[64] = false;
+            cc.ReceiveFlag[CommandClass.TABLECOMMAND] = false;
             for (int k = 0; k < 48; k++)
             {
                 cc.lanSetSendMethod(k);
-                for (int poll = 0; poll < 51 && !cc.ReceiveFlag[64]; poll++) Thread.Sleep(100);
-                Assert.True(cc.ReceiveFlag[64], "table part " + k + " not acked");
-                cc.ReceiveFlag[64] = false;
+                for (int poll = 0; poll < 51 && !cc.ReceiveFlag[CommandClass.TABLECOMMAND]; poll++) Thread.Sleep(100);
+                Assert.True(cc.ReceiveFlag[CommandClass.TABLECOMMAND], "table part " + k + " not acked");
+                cc.ReceiveFlag[CommandClass.TABLECOMMAND] = false;
             }
         }
 
@@ -161,7 +161,7 @@ namespace TP_L.Tests
 
             public override bool send(byte[] inBytes)
             {
-                return inBytes[2] == 64 && TableParts++ == 0 || base.send(inBytes);
+                return inBytes[2] == CommandClass.TABLECOMMAND && TableParts++ == 0 || base.send(inBytes);
             }
         }
 
@@ -173,7 +173,7 @@ namespace TP_L.Tests
             FirstTablePartLost transport = new FirstTablePartLost();
             cc.SerialFlag = false;
             cc.CommunicationInterfaceC = transport;
-            cc.ReceiveFlag[64] = false;
+            cc.ReceiveFlag[CommandClass.TABLECOMMAND] = false;
             EmissivitySetForm form = new EmissivitySetForm();
             form.SensorArrayList = new ArrayList { new SensorDataClass(48, 47, new ArrayList()) { SensorIP = IPAddress.Loopback } };
             try
